@@ -1,0 +1,12 @@
+namespace RemoteplayUI
+{
+    public enum Theme : int
+    {
+        /// <summary>
+        /// None is last, so it is 2.
+        /// </summary>
+        Dark,
+        Light,
+        None
+    };
+}

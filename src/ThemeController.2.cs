@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+
+internal class ThemeController
+{
+    private RemoteplayUI.Theme theme = RemoteplayUI.Theme.Unknwon;
+    private double zoomFactor=Constant.WebViewDefaultZoom;
+    public ThemeController()
+    {
+        Initialize();
+    }
+    private RemoteplayUI.Theme GetWindowsTheme()
+    {
+        RemoteplayUI.Theme result=RemoteplayUI.Theme.Light;
+        try
+        {
+            // A missing value reads as null, which counts as light; only an explicit 0 means dark.
+            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "SystemUsesLightTheme", null) as int?;
+            int? num2=num;
+            int num3=BinaryConst.Zero;
+            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.Theme.Light : RemoteplayUI.Theme.Dark);
+        }
+        catch (Exception)
+        {
+            // If the system value cannot be read, the per-app setting decides instead.
+            result = GetApplicationTheme();
+        }
+
+        return result;
+    }
+
+    private RemoteplayUI.Theme GetApplicationTheme()
+    {
+        RemoteplayUI.Theme result=RemoteplayUI.Theme.Light;
+        try
+        {
+            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "AppsUseLightTheme", null) as int?;
+            int? num2=num;
+            int num3=BinaryConst.Zero;
+            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.Theme.Light : RemoteplayUI.Theme.Dark);
+        }
+        catch (Exception)
+        {
+        }
+        return result;
+    }
+    private double GetWindowsUserZoomFactor()
+    {
+        double result=Constant.WebViewDefaultZoom;
+        try
+        {
+            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "LogPixels", null) as int?;
+            // Missing LogPixels is treated as 96, so the factor falls back to 1.0; e.g. 120 gives
+            // 1.25.
+            result = num??96;
+            result/=96.0;
+        }
+        catch (Exception)
+        {
+        }
+        return result;
+    }
+    public bool IsApplicationLightTheme()
+    {
+        // Compares the current app theme with the one cached by Initialize, so it is true when
+        // they match, whatever that theme is.
+        return GetApplicationTheme() == theme;
+    }
+    public bool IsWindowsLightTheme()
+    {
+        // Compares the current scaling with the value cached by Initialize, so it reports whether
+        // scaling is unchanged.
+        return GetWindowsUserZoomFactor() == zoomFactor;
+    }
+    /// <summary>
+    /// Refreshes both cached values; call again after the user changes theme or scaling.
+    /// </summary>
+    public void Initialize()
+    {
+        theme=GetWindowsTheme();
+        zoomFactor=GetWindowsUserZoomFactor();
+    }
+    public RemoteplayUI.Theme Theme
+    {
+        get
+        {
+            return theme;
+        }
+    }
+    public double ZoomFactor => zoomFactor;
+}
