@@ -22,4 +22,10 @@ internal class NativeMethods
     /// the same session gets the same message id, and a return of 0 means registration failed.
     /// </summary>
     public static readonly int WM_REGISTER_SERVER_STOP_MSG = RegisterWindowMessage("{CAF8750F-113B-4da9-A209-C955878E2A8A}");
+
+    /// <summary>
+    /// Posted by a second copy of the program to every top-level window, so that the copy already
+    /// running comes to the front.
+    /// </summary>
+    public static readonly int WM_SHOWME = RegisterWindowMessage("{37E12145-7B54-468F-B11F-86FB68C1EF17}");
 }

@@ -320,7 +320,7 @@ namespace RemoteplayUI
         // 利用中/非利用中判定コールバック設定
         public static int SetSliceIDColorCallback(SetSliceIDCallback callback)
         {
-            ((Form1)Application.OpenForms[0]).remoteplayctl_pSliceColor_set_callbackPtr(
+            ((RemotePlayWindows)Application.OpenForms[0]).remoteplayctl_pSliceColor_set_callbackPtr(
                 Marshal.GetFunctionPointerForDelegate(callback));
             return 0;
         }
@@ -385,7 +385,7 @@ namespace RemoteplayUI
         public static int SetOSKInput(string text)
         {
             return RemotePlayCtlMethods.setoskinPtr(
-                ((Form1)Application.OpenForms[0]).Handle, text);
+                ((RemotePlayWindows)Application.OpenForms[0]).Handle, text);
         }
 
         // OSK停止通知
@@ -399,14 +399,14 @@ namespace RemoteplayUI
         {
             // The caller runs this on another thread, and reading a form's Handle there is a
             // cross-thread access.
-            int ret = RemotePlayCtlMethods.getoskfilterPtr(((Form1)Application.OpenForms[0]).Handle);
+            int ret = RemotePlayCtlMethods.getoskfilterPtr(((RemotePlayWindows)Application.OpenForms[0]).Handle);
             Debug.WriteLine("OSK filter get ret = {0}", ret);
             return ret;
         }
 
         public static int GetOskParam(StringBuilder outInitialText)
         {
-            return RemotePlayCtlMethods.getoskparam(((Form1)Application.OpenForms[0]).Handle, outInitialText);
+            return RemotePlayCtlMethods.getoskparam(((RemotePlayWindows)Application.OpenForms[0]).Handle, outInitialText);
         }
 
         //! 分析
