@@ -299,9 +299,9 @@ namespace RemoteplayUI
             this.Visible = true;
 
 
-            System.Drawing.Font referenceFont = new Font(RpUIres.FontName, 14.0f);
+            System.Drawing.Font referenceFont = new Font(RpUIres.FontFamily, 14.0f);
             System.Drawing.Font BallonMessageFont = new Font(referenceFont.Name, 
-                (float)ThemeManager.GetInstance().GetCurrentTheme().NormalFontSize * _DpiScaleFactor, 
+                (float)ThemeController.getInstance().getBindViewModel().NormalFontSize * _DpiScaleFactor, 
                 referenceFont.Style, 
                 GraphicsUnit.Pixel);
 

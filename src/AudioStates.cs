@@ -6,10 +6,10 @@ namespace RemoteplayUI
         /// <summary>
         /// The order fixes the integer values, so entries must not be reordered.
         /// </summary>
-        MUTE,
-        ACTIVE,
-        NO_MIC,
-        PROHIBIT,
+        MIC_IN_UNREGISTERED,    // 未使用（ミュート）
+        MIC_IN_REGISTERED,      // 使用中
+        MIC_IN_DISCONNECTED,    // マイクなし
+        MIC_IN_REJECTED,        // 使用禁止
         INVALID
     };
 

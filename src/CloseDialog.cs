@@ -24,7 +24,7 @@ namespace RemoteplayUI {
 			viewScale  = dpiXScale;
 			g.Dispose();
 
-                        Font font = new Font(Constants.source_han_sans__normal_, ((96 / 8) * 1f));
+                        Font font = new Font(Constant.source_han_sans__normal_, ((96 / 8) * 1f));
                         // The button font is given in pixels, so it must be scaled by hand: 12 px
                         // at 96 DPI becomes 18 px at 144 DPI.
                         Font scaledFont = new Font(font.Name, viewScale * (96 / 8), font.Style, GraphicsUnit.Pixel);

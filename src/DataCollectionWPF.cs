@@ -56,7 +56,7 @@ namespace RemoteplayUI
 
         /// <summary>
         /// Both radio buttons share this handler. The string must match the FullData x:Name, or
-        /// every check reports 4.
+        /// every check reports 3.
         /// </summary>
         private void OnRadioButtonChecked1(object sender, RoutedEventArgs e)
         {
@@ -64,11 +64,11 @@ namespace RemoteplayUI
             args.result = DATA_COLLECTION_WPF_EVENT.RADIO_BUTTON_CHECKED;
             if (((System.Windows.Controls.RadioButton)sender).Name == "FullData")
             {
-                args.checked_index = 3;
+                args.checked_index = 4;
             }
             else
             {
-                args.checked_index = 4;
+                args.checked_index = 3;
             }
             m_handler(this, args);
         }

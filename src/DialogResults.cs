@@ -28,7 +28,7 @@ namespace RemoteplayUI
         /// Each show type maps to the results it can produce, for example SHOW_YESNO to RESULT_YES
         /// or RESULT_NO.
         /// </summary>
-        SHOW_OK,
+        BUTTON_SHOW_OK,
         SHOW_YESNO,
         SHOW_RETRYBACK
     };
@@ -38,9 +38,11 @@ namespace RemoteplayUI
         /// <summary>
         /// Implicitly numbered from 0, so the order decides each value.
         /// </summary>
-        RESULT_OK,
+        OK,
         RESULT_CLOSED,
         RESULT_MAINTENANCE,
-        RESULT_OTHER_ERROR
+        Error,
+        ErrorUnauthorized,  // HTTP 401
+        NotFound            // HTTP 403
     };
 }

@@ -1826,5 +1826,764 @@ namespace RemoteplayUI
                 return ResourceManager.GetString("U04_NO_x9X_THIRD_SRC_RECO_URL", resourceCulture);
             }
         }
+
+        internal static string _Z1002_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z1002_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z1p05_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z1p05_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z2q02_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z2q02_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z3b006_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z3b006_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z4049_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z4049_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z4c04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z4c04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z4e02_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z4e02_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5a03_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5a03_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5d04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5d04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5g02_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5g02_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5h024_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5h024_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5i034_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5i034_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z5j04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z5j04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6002_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6002_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6203_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6203_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z63054_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z63054_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6513_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6513_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6a04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6a04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6c04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6c04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6d04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6d04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6g04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6g04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6g34_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6g34_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6h03_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6h03_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6h34_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6h34_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6j03_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6j03_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6k04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6k04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6t04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6t04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z6u04_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z6u04_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z7006_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z7006_3", resourceCulture);
+            }
+        }
+
+        internal static string _Z7106_3
+        {
+            get
+            {
+                return ResourceManager.GetString("_Z7106_3", resourceCulture);
+            }
+        }
+
+        internal static string bvo
+        {
+            get
+            {
+                return ResourceManager.GetString("bvo", resourceCulture);
+            }
+        }
+
+        internal static string bvs
+        {
+            get
+            {
+                return ResourceManager.GetString("bvs", resourceCulture);
+            }
+        }
+
+        internal static string bwa
+        {
+            get
+            {
+                return ResourceManager.GetString("bwa", resourceCulture);
+            }
+        }
+
+        internal static string bwd
+        {
+            get
+            {
+                return ResourceManager.GetString("bwd", resourceCulture);
+            }
+        }
+
+        internal static string bwo
+        {
+            get
+            {
+                return ResourceManager.GetString("bwo", resourceCulture);
+            }
+        }
+
+        internal static string bxo
+        {
+            get
+            {
+                return ResourceManager.GetString("bxo", resourceCulture);
+            }
+        }
+
+        internal static string bxw
+        {
+            get
+            {
+                return ResourceManager.GetString("bxw", resourceCulture);
+            }
+        }
+
+        internal static string byh
+        {
+            get
+            {
+                return ResourceManager.GetString("byh", resourceCulture);
+            }
+        }
+
+        internal static string byl
+        {
+            get
+            {
+                return ResourceManager.GetString("byl", resourceCulture);
+            }
+        }
+
+        internal static string bym
+        {
+            get
+            {
+                return ResourceManager.GetString("bym", resourceCulture);
+            }
+        }
+
+        internal static string byn
+        {
+            get
+            {
+                return ResourceManager.GetString("byn", resourceCulture);
+            }
+        }
+
+        internal static string byp
+        {
+            get
+            {
+                return ResourceManager.GetString("byp", resourceCulture);
+            }
+        }
+
+        internal static string byq
+        {
+            get
+            {
+                return ResourceManager.GetString("byq", resourceCulture);
+            }
+        }
+
+        internal static string byw
+        {
+            get
+            {
+                return ResourceManager.GetString("byw", resourceCulture);
+            }
+        }
+
+        internal static string bzd
+        {
+            get
+            {
+                return ResourceManager.GetString("bzd", resourceCulture);
+            }
+        }
+
+        internal static string cah
+        {
+            get
+            {
+                return ResourceManager.GetString("cah", resourceCulture);
+            }
+        }
+
+        internal static string CanDeviceNotFoundHintTitle
+        {
+            get
+            {
+                return ResourceManager.GetString("CanDeviceNotFoundHintTitle", resourceCulture);
+            }
+        }
+
+        internal static string car
+        {
+            get
+            {
+                return ResourceManager.GetString("car", resourceCulture);
+            }
+        }
+
+        internal static string cay
+        {
+            get
+            {
+                return ResourceManager.GetString("cay", resourceCulture);
+            }
+        }
+
+        internal static string cba
+        {
+            get
+            {
+                return ResourceManager.GetString("cba", resourceCulture);
+            }
+        }
+
+        internal static string cbh
+        {
+            get
+            {
+                return ResourceManager.GetString("cbh", resourceCulture);
+            }
+        }
+
+        internal static string cbt
+        {
+            get
+            {
+                return ResourceManager.GetString("cbt", resourceCulture);
+            }
+        }
+
+        internal static string cbx
+        {
+            get
+            {
+                return ResourceManager.GetString("cbx", resourceCulture);
+            }
+        }
+
+        internal static string cbz
+        {
+            get
+            {
+                return ResourceManager.GetString("cbz", resourceCulture);
+            }
+        }
+
+        internal static string ccn
+        {
+            get
+            {
+                return ResourceManager.GetString("ccn", resourceCulture);
+            }
+        }
+
+        internal static string ccu
+        {
+            get
+            {
+                return ResourceManager.GetString("ccu", resourceCulture);
+            }
+        }
+
+        internal static string ccx
+        {
+            get
+            {
+                return ResourceManager.GetString("ccx", resourceCulture);
+            }
+        }
+
+        internal static string controller_battery_low
+        {
+            get
+            {
+                return ResourceManager.GetString("controller_battery_low", resourceCulture);
+            }
+        }
+
+        internal static string controller_disconnected
+        {
+            get
+            {
+                return ResourceManager.GetString("controller_disconnected", resourceCulture);
+            }
+        }
+
+        internal static string controller_update_init_pairing_error
+        {
+            get
+            {
+                return ResourceManager.GetString("controller_update_init_pairing_error", resourceCulture);
+            }
+        }
+
+        internal static string controller_update_reconnect_error
+        {
+            get
+            {
+                return ResourceManager.GetString("controller_update_reconnect_error", resourceCulture);
+            }
+        }
+
+        internal static string DefaultCancel
+        {
+            get
+            {
+                return ResourceManager.GetString("DefaultCancel", resourceCulture);
+            }
+        }
+
+        internal static string DuidNotFoundHint2
+        {
+            get
+            {
+                return ResourceManager.GetString("DuidNotFoundHint2", resourceCulture);
+            }
+        }
+
+        internal static string DuidNotFoundHintPs4
+        {
+            get
+            {
+                return ResourceManager.GetString("DuidNotFoundHintPs4", resourceCulture);
+            }
+        }
+
+        internal static string DuidNotFoundHintPs5
+        {
+            get
+            {
+                return ResourceManager.GetString("DuidNotFoundHintPs5", resourceCulture);
+            }
+        }
+
+        internal static string KID_CANCEL
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_CANCEL", resourceCulture);
+            }
+        }
+
+        internal static string KID_QUIT_STREAMING_TITLE
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_QUIT_STREAMING_TITLE", resourceCulture);
+            }
+        }
+
+        internal static string KID_WAIT_MESSAGE
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_WAIT_MESSAGE", resourceCulture);
+            }
+        }
+
+        internal static string mic_enable_in_mic_page
+        {
+            get
+            {
+                return ResourceManager.GetString("mic_enable_in_mic_page", resourceCulture);
+            }
+        }
+
+        internal static string MicStartClientErrorHint
+        {
+            get
+            {
+                return ResourceManager.GetString("MicStartClientErrorHint", resourceCulture);
+            }
+        }
+
+        internal static string SignInOutWebText
+        {
+            get
+            {
+                return ResourceManager.GetString("SignInOutWebText", resourceCulture);
+            }
+        }
+
+        internal static string strDot
+        {
+            get
+            {
+                return ResourceManager.GetString("strDot", resourceCulture);
+            }
+        }
+
+        internal static string strHdr
+        {
+            get
+            {
+                return ResourceManager.GetString("strHdr", resourceCulture);
+            }
+        }
+
+        internal static string strHdrConfirm
+        {
+            get
+            {
+                return ResourceManager.GetString("strHdrConfirm", resourceCulture);
+            }
+        }
+
+        internal static string strHdrLabel
+        {
+            get
+            {
+                return ResourceManager.GetString("strHdrLabel", resourceCulture);
+            }
+        }
+
+        internal static string strPprConfigure
+        {
+            get
+            {
+                return ResourceManager.GetString("strPprConfigure", resourceCulture);
+            }
+        }
+
+        internal static string strPprLabel
+        {
+            get
+            {
+                return ResourceManager.GetString("strPprLabel", resourceCulture);
+            }
+        }
+
+        internal static string strPs5_1080p
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5_1080p", resourceCulture);
+            }
+        }
+
+        internal static string strPs5_2160p
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5_2160p", resourceCulture);
+            }
+        }
+
+        internal static string strPs5_720p
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5_720p", resourceCulture);
+            }
+        }
+
+        internal static string strPs5FrameRate
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5FrameRate", resourceCulture);
+            }
+        }
+
+        internal static string strPs5FrameRate120
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5FrameRate120", resourceCulture);
+            }
+        }
+
+        internal static string strPs5FrameRate60
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5FrameRate60", resourceCulture);
+            }
+        }
+
+        internal static string strPs5FrameRateGuide
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5FrameRateGuide", resourceCulture);
+            }
+        }
+
+        internal static string strPs5Label
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5Label", resourceCulture);
+            }
+        }
+
+        internal static string strPs5Resolution
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5Resolution", resourceCulture);
+            }
+        }
+
+        internal static string strPs5ResolutionGuide1
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5ResolutionGuide1", resourceCulture);
+            }
+        }
+
+        internal static string strPs5ResolutionGuide2
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5ResolutionGuide2", resourceCulture);
+            }
+        }
+
+        internal static string strPs5ToShield
+        {
+            get
+            {
+                return ResourceManager.GetString("strPs5ToShield", resourceCulture);
+            }
+        }
+
+        internal static string strShield2019TvSetting
+        {
+            get
+            {
+                return ResourceManager.GetString("strShield2019TvSetting", resourceCulture);
+            }
+        }
+
+        internal static string KID_YES
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_YES", resourceCulture);
+            }
+        }
+
+        internal static string KID_NO
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_NO", resourceCulture);
+            }
+        }
+
+        internal static string KID_RETRY
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_RETRY", resourceCulture);
+            }
+        }
+
+        internal static string KID_BACK
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_BACK", resourceCulture);
+            }
+        }
+
+        internal static class dataCollection
+        {
+            // The data-collection page left with "back" stores no choice (-1), as
+            // SettingValue.DataCollectionValue does for "no choice yet".
+            internal const int RESULT_GO_BACK_TO_PREVIOUS_PAGE = -1;
+        }
     }
 }

@@ -1,6 +1,6 @@
 namespace RemoteplayUI
 {
-    public enum Theme : int
+    public enum ThemeMode : int
     {
         /// <summary>
         /// None is last, so it is 2.

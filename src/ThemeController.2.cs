@@ -1,24 +1,20 @@
 using System;
 using System.Collections.Generic;
 
-internal class ThemeController
+internal partial class ThemeController
 {
-    private RemoteplayUI.Theme theme = RemoteplayUI.Theme.Unknwon;
+    private RemoteplayUI.ThemeMode theme = RemoteplayUI.ThemeMode.None;
     private double zoomFactor=Constant.WebViewDefaultZoom;
-    public ThemeController()
+    internal static RemoteplayUI.ThemeMode GetWindowsTheme()
     {
-        Initialize();
-    }
-    private RemoteplayUI.Theme GetWindowsTheme()
-    {
-        RemoteplayUI.Theme result=RemoteplayUI.Theme.Light;
+        RemoteplayUI.ThemeMode result=RemoteplayUI.ThemeMode.Light;
         try
         {
             // A missing value reads as null, which counts as light; only an explicit 0 means dark.
             int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "SystemUsesLightTheme", null) as int?;
             int? num2=num;
             int num3=BinaryConst.Zero;
-            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.Theme.Light : RemoteplayUI.Theme.Dark);
+            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.ThemeMode.Light : RemoteplayUI.ThemeMode.Dark);
         }
         catch (Exception)
         {
@@ -29,22 +25,22 @@ internal class ThemeController
         return result;
     }
 
-    private RemoteplayUI.Theme GetApplicationTheme()
+    private static RemoteplayUI.ThemeMode GetApplicationTheme()
     {
-        RemoteplayUI.Theme result=RemoteplayUI.Theme.Light;
+        RemoteplayUI.ThemeMode result=RemoteplayUI.ThemeMode.Light;
         try
         {
             int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "AppsUseLightTheme", null) as int?;
             int? num2=num;
             int num3=BinaryConst.Zero;
-            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.Theme.Light : RemoteplayUI.Theme.Dark);
+            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.ThemeMode.Light : RemoteplayUI.ThemeMode.Dark);
         }
         catch (Exception)
         {
         }
         return result;
     }
-    private double GetWindowsUserZoomFactor()
+    internal static double GetWindowsUserZoomFactor()
     {
         double result=Constant.WebViewDefaultZoom;
         try
@@ -80,7 +76,7 @@ internal class ThemeController
         theme=GetWindowsTheme();
         zoomFactor=GetWindowsUserZoomFactor();
     }
-    public RemoteplayUI.Theme Theme
+    public RemoteplayUI.ThemeMode Theme
     {
         get
         {

@@ -6,7 +6,7 @@ using RP = RemoteplayUI;
 /// Builds and owns the shared BindViewModel and fills it from the stored theme and zoom settings.
 /// It is also the only shown caller that pushes the zoom to the native layer.
 /// </summary>
-class ThemeController
+partial class ThemeController
 {
     static private ThemeController _instance = null;
     private RP.BindViewModel _bindViewModel;
@@ -97,6 +97,7 @@ class ThemeController
     }
     public ThemeController()
     {
+        Initialize();
         _bindViewModel = new RP.BindViewModel();
         _setting = new RP.AccessSetting();
         // Theme is applied before the text scale, and both run in the constructor, so the view

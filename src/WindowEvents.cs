@@ -5,10 +5,16 @@ namespace RemoteplayUI
         /// <summary>
         /// This is the only event, value 0.
         /// </summary>
-        EVENT_RADIO_BUTTON_CHECKED
+        RADIO_BUTTON_CHECKED
     };
 
     public delegate void DataCollectionWpfEventHandler(object sender, DataCollectionWpfEventArgs e);
+
+    // データ収集ダイアログの決定ボタンの表示
+    public enum DATA_COLLECTION_MODE : uint
+    {
+        CONNECT
+    };
 
     public enum DEVICE_LIST_WPF_EVENT : uint
     {
@@ -48,8 +54,8 @@ namespace RemoteplayUI
         /// <summary>
         /// These are the two information pages that can be opened from settings.
         /// </summary>
-        EVENT_SHOW_USER_AGREEMENT,
-        EVENT_SHOW_APP_DATA_COLLECTION
+        HYPERLINK,
+        HYPERLINK_DATA_COLLECTION
     };
 
     public delegate void SettingInformationWpfEventHandler(object sender, SettingInformationWpfEventArgs e);
@@ -70,9 +76,9 @@ namespace RemoteplayUI
         /// <summary>
         /// HDR was added last, as 2.
         /// </summary>
-        EVENT_PS4_RESOLUTION_CHANGED,
-        EVENT_PS4_FRAME_RATE_CHANGED,
-        EVENT_HDR_SETTING_CHANGED
+        SETTING_VIDEO_QUALITY_WPF_EVENT_PS4_RESOLUTION,
+        SETTING_VIDEO_QUALITY_WPF_EVENT_FRAMERATE,
+        SETTING_VIDEO_QUALITY_WPF_EVENT_HDR
     };
 
     public delegate void SettingVideoQualityWpfEventHandler(object sender, SettingVideoQualityWpfEventArgs e);
@@ -82,7 +88,7 @@ namespace RemoteplayUI
         /// <summary>
         /// Sign-out is the only setting event.
         /// </summary>
-        EVENT_SIGNOUT
+        HYPERLINK
     };
 
     public delegate void SettingWpfEventHandler(object sender, SettingWpfEventArgs e);
@@ -92,8 +98,8 @@ namespace RemoteplayUI
         /// <summary>
         /// These fire after the show or hide animation has finished, not when it starts.
         /// </summary>
-        EVENT_SHOW_TOOLBAR_COMPLETE,
-        EVENT_HIDE_TOOLBAR_COMPLETE
+        STREAMING_TOOLBAR_EVENT_SHOW,
+        STREAMING_TOOLBAR_EVENT_HIDE
     };
 
     public delegate void StreamingToolBarEventHandler(object sender, StreamingToolBarEventArgs e);

@@ -1,0 +1,89 @@
+using System.Reflection;
+using Microsoft.Win32;
+using RemotePlayCommon.android_communication;
+using Xunit;
+
+namespace RemoteplayUI.Tests
+{
+    public class SettingValueTests
+    {
+        private const string KeyPath = "SOFTWARE\\Contoso Games\\RemotePlay";
+
+        /// <summary>
+        /// Makes the next SettingValue read the registry again, as at a new start.
+        /// </summary>
+        internal static SettingValue Restart()
+        {
+            typeof(SettingValue).GetField("isFirstSettingValue", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            return new SettingValue();
+        }
+
+        private static RegistryKey Key()
+        {
+            return Registry.CurrentUser.CreateSubKey(KeyPath);
+        }
+
+        [Fact]
+        public void FirstRunWritesDefaults()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(KeyPath, false);
+            var setting = Restart();
+
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, setting.ResolutionValue);
+            Assert.Equal((int)BITRATE.KBPS_6000, setting.BandWidthValue);
+            Assert.Equal((int)FPS.FPS_30, setting.FpsValue);
+            Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, setting.SoundVolumeValue);
+            Assert.Equal((int)DataCollectionEnum.VALUE_ON, setting.DataCollectionValue);
+            using (var key = Key())
+            {
+                Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, key.GetValue("ResolutionValue"));
+                Assert.Equal(400, key.GetValue("WindowWidthSize"));
+                Assert.Equal(225, key.GetValue("WindowHeightSize"));
+                Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, key.GetValue("SoundVolumeValue"));
+            }
+        }
+
+        [Fact]
+        public void OutOfRangeValuesFallBack()
+        {
+            Restart();
+            using (var key = Key())
+            {
+                key.SetValue("ResolutionValue", 9);
+                key.SetValue("FramerateValue", -1);
+                key.SetValue("WindowMaxSize", 7);
+                key.SetValue("WindowWidthSize", 100);
+                key.SetValue("SoundVolumeValue", 95);
+                key.SetValue("EnableHdrValue", 5);
+            }
+            var setting = Restart();
+
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, setting.ResolutionValue);
+            Assert.Equal((int)FramerateEnum.VALUE_30, setting.FramerateValue);
+            Assert.False(setting.WindowMaxSize);
+            Assert.Equal(640, setting.WindowWidthSize);
+            Assert.Equal(360, setting.WindowHeightSize);
+            Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, setting.SoundVolumeValue);
+            Assert.Equal((int)HdrEnum.VALUE_OFF, setting.EnableHdrValue);
+        }
+
+        [Fact]
+        public void WriteSettingKeepsEditsAndCancelSettingDropsThem()
+        {
+            var setting = Restart();
+            setting.ResolutionValue = (int)ResolutionRangeEnum.VALUE_1280_720;
+            setting.FramerateValue = (int)FramerateEnum.VALUE_60;
+            setting.WriteSetting();
+
+            setting.ResolutionValue = (int)ResolutionRangeEnum.VALUE_1920_1080;
+            setting.CancelSetting();
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_1280_720, setting.ResolutionValue);
+
+            setting = Restart();
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_1280_720, setting.ResolutionValue);
+            Assert.Equal((int)FramerateEnum.VALUE_60, setting.FramerateValue);
+            Assert.Equal((int)BITRATE.KBPS_10000, setting.BandWidthValue);
+            Assert.Equal((int)FPS.FPS_60, setting.FpsValue);
+        }
+    }
+}
