@@ -172,6 +172,8 @@ namespace RemoteplayUI
 								strAppName,
 								strSettingFileName
 								);
+			//キャッシュファイルのフォルダがなければ作成する。
+			Directory.CreateDirectory(Path.GetDirectoryName(this.strPath));
 		}
 
 		/// <summary>

@@ -2579,6 +2579,46 @@ namespace RemoteplayUI
             }
         }
 
+        internal static string KID_SIGN_IN
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_SIGN_IN", resourceCulture);
+            }
+        }
+
+        internal static string KID_SIGN_OUT
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_SIGN_OUT", resourceCulture);
+            }
+        }
+
+        internal static string KID_SETTINGS
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_SETTINGS", resourceCulture);
+            }
+        }
+
+        internal static string KID_CONNECT
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_CONNECT", resourceCulture);
+            }
+        }
+
+        internal static string KID_CONNECTING
+        {
+            get
+            {
+                return ResourceManager.GetString("KID_CONNECTING", resourceCulture);
+            }
+        }
+
         internal static class dataCollection
         {
             // The data-collection page left with "back" stores no choice (-1), as

@@ -1,7 +1,7 @@
 #!/bin/sh
 # Builds everything, the stand-ins included, and runs the tests under Mono with xunit's console
-# runner. With no display it runs them in a new Xvfb display. The tests keep their registry in a
-# temporary folder.
+# runner. With no display it runs them in a new Xvfb display. The tests keep their registry and
+# settings in a temporary folder.
 set -e
 cd "$(dirname "$0")/.."
 if [ -z "$DISPLAY" ]; then
@@ -9,8 +9,9 @@ if [ -z "$DISPLAY" ]; then
 fi
 dotnet build tests/RemoteplayUI.Tests -v q -nologo
 out=$PWD/tests/RemoteplayUI.Tests/bin/Debug/net48
-MONO_REGISTRY_PATH=$(mktemp -d)
-export MONO_REGISTRY_PATH
-trap 'rm -rf "$MONO_REGISTRY_PATH"' EXIT
+home=$(mktemp -d)
+trap 'rm -rf "$home"' EXIT
+export MONO_REGISTRY_PATH=$home/registry XDG_CONFIG_HOME=$home/config
+stubs/machine-guid.sh
 MONO_CONFIG=$out/mono.config MONO_IOMAP=all \
     mono "$out/xunit.console.exe" "$out/RemoteplayUI.Tests.dll" -noappdomain "$@"

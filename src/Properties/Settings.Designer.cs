@@ -93,5 +93,14 @@ namespace RemoteplayUI.Properties {
                 return ((string)(this["ClientSecret"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string GdprRegions {
+            get {
+                return ((string)(this["GdprRegions"]));
+            }
+        }
     }
 }
