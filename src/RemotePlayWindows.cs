@@ -50,13 +50,7 @@ namespace RemoteplayUI
 
             // ウィンドウ位置・サイズ
             m_setting = new SettingValue(this);
-            StartPosition = FormStartPosition.Manual;
-            Location = new Point(m_setting.WindowPositionX, m_setting.WindowPositionY);
-            ClientSize = new Size(m_setting.WindowWidthSize, m_setting.WindowHeightSize);
-            if (m_setting.WindowMaxSize)
-            {
-                WindowState = FormWindowState.Maximized;
-            }
+            m_setting.RestoreWindow(this);
 
             m_oauth = new OAuth2Base();
             m_gdpr = new GDPR_info();
@@ -427,15 +421,7 @@ namespace RemoteplayUI
         private void OnFormClosed(object sender, FormClosedEventArgs e)
         {
             // ウィンドウ位置・サイズの保存
-            if (WindowState == FormWindowState.Normal)
-            {
-                m_setting.WindowPositionX = Location.X;
-                m_setting.WindowPositionY = Location.Y;
-                m_setting.WindowWidthSize = ClientSize.Width;
-                m_setting.WindowHeightSize = ClientSize.Height;
-            }
-            m_setting.WindowMaxSize = WindowState == FormWindowState.Maximized;
-            m_setting.WriteStreamingWindowParam();
+            m_setting.SaveWindow(this);
 
             // リモートプレイ機能全体の終了
             RemotePlayCtl.Fin();

@@ -858,6 +858,37 @@ namespace RemoteplayUI
             }
         }
 
+        /// <summary>
+        /// Places the form at the saved position and client size, maximised when that was saved.
+        /// </summary>
+        public void RestoreWindow(Form form)
+        {
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = new System.Drawing.Point(this.WindowPositionX, this.WindowPositionY);
+            form.ClientSize = new System.Drawing.Size(this.WindowWidthSize, this.WindowHeightSize);
+            if (this.WindowMaxSize)
+            {
+                form.WindowState = FormWindowState.Maximized;
+            }
+        }
+
+        /// <summary>
+        /// Saves the form's maximised state, and its position and client size when it is neither
+        /// maximised nor minimised.
+        /// </summary>
+        public void SaveWindow(Form form)
+        {
+            if (form.WindowState == FormWindowState.Normal)
+            {
+                this.WindowPositionX = form.Location.X;
+                this.WindowPositionY = form.Location.Y;
+                this.WindowWidthSize = form.ClientSize.Width;
+                this.WindowHeightSize = form.ClientSize.Height;
+            }
+            this.WindowMaxSize = form.WindowState == FormWindowState.Maximized;
+            WriteStreamingWindowParam();
+        }
+
         public int WindowPositionX
         {
             get

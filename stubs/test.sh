@@ -13,5 +13,6 @@ home=$(mktemp -d)
 trap 'rm -rf "$home"' EXIT
 export MONO_REGISTRY_PATH=$home/registry XDG_CONFIG_HOME=$home/config
 stubs/machine-guid.sh
-MONO_CONFIG=$out/mono.config MONO_IOMAP=all \
+# Mono keeps the current user's registry under $HOME whatever MONO_REGISTRY_PATH says.
+HOME=$home MONO_CONFIG=$out/mono.config MONO_IOMAP=all \
     mono "$out/xunit.console.exe" "$out/RemoteplayUI.Tests.dll" -noappdomain "$@"

@@ -18,6 +18,10 @@ namespace RemoteplayUI.Tests
             return new SettingValue();
         }
 
+        /// <summary>
+        /// Mono invalidates every open handle of a key when one of them is closed, SettingValue's
+        /// own among them, so the tests leave theirs open.
+        /// </summary>
         private static RegistryKey Key()
         {
             return Registry.CurrentUser.CreateSubKey(KeyPath);
@@ -26,7 +30,11 @@ namespace RemoteplayUI.Tests
         [Fact]
         public void FirstRunWritesDefaults()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(KeyPath, false);
+            RegistryKey key = Key();
+            foreach (string name in key.GetValueNames())
+            {
+                key.DeleteValue(name);
+            }
             var setting = Restart();
 
             Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, setting.ResolutionValue);
@@ -34,28 +42,23 @@ namespace RemoteplayUI.Tests
             Assert.Equal((int)FPS.FPS_30, setting.FpsValue);
             Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, setting.SoundVolumeValue);
             Assert.Equal((int)DataCollectionEnum.VALUE_ON, setting.DataCollectionValue);
-            using (var key = Key())
-            {
-                Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, key.GetValue("ResolutionValue"));
-                Assert.Equal(400, key.GetValue("WindowWidthSize"));
-                Assert.Equal(225, key.GetValue("WindowHeightSize"));
-                Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, key.GetValue("SoundVolumeValue"));
-            }
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, key.GetValue("ResolutionValue"));
+            Assert.Equal(400, key.GetValue("WindowWidthSize"));
+            Assert.Equal(225, key.GetValue("WindowHeightSize"));
+            Assert.Equal((int)SoundVolumeRangeEnum.VALUE_80, key.GetValue("SoundVolumeValue"));
         }
 
         [Fact]
         public void OutOfRangeValuesFallBack()
         {
             Restart();
-            using (var key = Key())
-            {
-                key.SetValue("ResolutionValue", 9);
-                key.SetValue("FramerateValue", -1);
-                key.SetValue("WindowMaxSize", 7);
-                key.SetValue("WindowWidthSize", 100);
-                key.SetValue("SoundVolumeValue", 95);
-                key.SetValue("EnableHdrValue", 5);
-            }
+            RegistryKey key = Key();
+            key.SetValue("ResolutionValue", 9);
+            key.SetValue("FramerateValue", -1);
+            key.SetValue("WindowMaxSize", 7);
+            key.SetValue("WindowWidthSize", 100);
+            key.SetValue("SoundVolumeValue", 95);
+            key.SetValue("EnableHdrValue", 5);
             var setting = Restart();
 
             Assert.Equal((int)ResolutionRangeEnum.VALUE_960_540, setting.ResolutionValue);

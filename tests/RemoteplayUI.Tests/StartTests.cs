@@ -55,6 +55,11 @@ namespace RemoteplayUI.Tests
                 Assert.True(PumpUntil(() => events.Contains(RpEvent.BELRAVEL_RP_EVENT_START_STREAMING)));
                 Assert.Equal(RpEvent.BELRAVEL_RP_EVENT_START_CONNECTING, events[0]);
             }
+            // START_STREAMING opened the streaming window, whose toolbar threads stop when it goes.
+            foreach (Form form in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+            {
+                form.Dispose();
+            }
         }
     }
 }
