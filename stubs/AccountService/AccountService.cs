@@ -21,14 +21,14 @@ namespace AccountServiceStandIn
 {
     public class AccountService
     {
-        const int CodeSeconds = 300, AccessTokenSeconds = 3600, MaxRefreshTokens = 16, Age = 30;
+        const int Age = 30;
         static readonly RNGCryptoServiceProvider Rng = new RNGCryptoServiceProvider();
 
         readonly int port;
         readonly string clientId, clientSecret, stateFile, onlineId, firstName, lastName, country;
         string accountId;
-        readonly Dictionary<string, DateTime> codes = new Dictionary<string, DateTime>();
-        readonly Dictionary<string, DateTime> accessTokens = new Dictionary<string, DateTime>();
+        readonly HashSet<string> codes = new HashSet<string>();
+        readonly HashSet<string> accessTokens = new HashSet<string>();
         readonly List<string> refreshTokens = new List<string>();  // oldest first; only these are current
         byte[] avatarPng;
         HttpListener listener;
@@ -115,43 +115,38 @@ namespace AccountServiceStandIn
             bool profile = seg.Length == 6 && seg[1] == "profile" && seg[2] == "v1" && seg[3] == "users" && seg[5] == "profile2";
             string[] known = { "/authorize", "/token", "/useraccount", "/accountinfo", "/profilebase", "/avatar.png", "/signout", "/cancel" };
             if (!profile && !known.Contains(path)) { Send(c, 404, Obj("error", "not_found")); return; }
-            string method = path == "/token" ? "POST" : "GET";
-            if (req.HttpMethod != method) { c.Response.AddHeader("Allow", method); Send(c, 405, Obj("error", "method_not_allowed")); return; }
 
             if (path == "/authorize")
             {
                 string redirect = Get(query, "redirect_uri");
                 if (Get(query, "client_id") != clientId || Get(query, "response_type") != "code" || !Uri.IsWellFormedUriString(redirect, UriKind.Absolute))
                 { Send(c, 400, Obj("error", "invalid_request")); return; }
-                Prune(codes);
                 string code = NewToken();
-                codes[code] = DateTime.UtcNow.AddSeconds(CodeSeconds);
+                codes.Add(code);
                 c.Response.AddHeader("Location", redirect + (redirect.Contains("?") ? "&" : "?") + "code=" + code);
                 Send(c, 302, "text/html", new byte[0]);
             }
             else if (path == "/token")
             {
-                if (!ClientOk(req)) { Unauthorized(c, "Basic realm=\"account\"", "invalid_client"); return; }
+                if (!ClientOk(req)) { Send(c, 401, Obj("error", "invalid_client")); return; }
                 string body;
                 using (var reader = new StreamReader(req.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
                 Dictionary<string, string> form = Pairs(body);
                 string grant = Get(form, "grant_type");
-                bool ok = grant == "authorization_code" ? TakeCode(Get(form, "code"))
+                bool ok = grant == "authorization_code" ? codes.Remove(Get(form, "code") ?? "")
                         : grant == "refresh_token" && refreshTokens.Remove(Get(form, "refresh_token") ?? "");
                 if (!ok) { Send(c, 400, Obj("error", "invalid_grant")); return; }
-                Prune(accessTokens);
                 string access = NewToken(), refresh = NewToken();
-                accessTokens[access] = DateTime.UtcNow.AddSeconds(AccessTokenSeconds);
+                accessTokens.Add(access);
                 refreshTokens.Add(refresh);
-                if (refreshTokens.Count > MaxRefreshTokens) refreshTokens.RemoveAt(0);
                 SaveState();
                 Send(c, 200, Obj("access_token", access, "refresh_token", refresh, "token_type", "bearer",
-                    "expires_in", AccessTokenSeconds.ToString(CultureInfo.InvariantCulture), "scope", Get(form, "scope") ?? ""));
+                    "expires_in", "3600", "scope", Get(form, "scope") ?? ""));
             }
             else if (path == "/useraccount")
             {
-                if (!ClientOk(req)) Unauthorized(c, "Basic realm=\"account\"", "invalid_client");
-                else if (!AccessOk(Get(query, "access_token"))) Unauthorized(c, "Bearer error=\"invalid_token\"", "invalid_token");
+                if (!ClientOk(req)) Send(c, 401, Obj("error", "invalid_client"));
+                else if (!AccessOk(Get(query, "access_token"))) Send(c, 401, Obj("error", "invalid_token"));
                 else Send(c, 200, Obj("onlineId", onlineId, "accountId", accountId, "countryCode", country));
             }
             else if (path == "/avatar.png") Send(c, 200, "image/png", avatarPng);
@@ -166,7 +161,7 @@ namespace AccountServiceStandIn
                 string title = path == "/cancel" ? "Sign-in canceled" : "Signed out";
                 Send(c, 200, "text/html; charset=utf-8", Encoding.UTF8.GetBytes("<!DOCTYPE html><html><head><title>" + title + "</title></head><body><p>" + title + ".</p></body></html>"));
             }
-            else if (!AccessOk(Bearer(req))) Unauthorized(c, "Bearer error=\"invalid_token\"", "invalid_token");
+            else if (!AccessOk(Bearer(req))) Send(c, 401, Obj("error", "invalid_token"));
             else if (path == "/accountinfo")
                 Send(c, 200, Obj("age", Age, "sub_account", false, "onlineId", onlineId, "accountId", accountId,
                     "country_code", country.ToLowerInvariant(), "communityDomain", "127.0.0.1"));
@@ -190,25 +185,7 @@ namespace AccountServiceStandIn
             return h.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase) ? h.Substring(7).Trim() : null;
         }
 
-        bool AccessOk(string token) => token != null && accessTokens.TryGetValue(token, out DateTime until) && until > DateTime.UtcNow;
-
-        bool TakeCode(string code)
-        {
-            if (code == null || !codes.TryGetValue(code, out DateTime until)) return false;
-            codes.Remove(code);  // one use only
-            return until > DateTime.UtcNow;
-        }
-
-        static void Prune(Dictionary<string, DateTime> d)
-        {
-            foreach (string k in d.Where(p => p.Value <= DateTime.UtcNow).Select(p => p.Key).ToList()) d.Remove(k);
-        }
-
-        static void Unauthorized(HttpListenerContext c, string challenge, string error)
-        {
-            c.Response.AddHeader("WWW-Authenticate", challenge);
-            Send(c, 401, Obj("error", error));
-        }
+        bool AccessOk(string token) => token != null && accessTokens.Contains(token);
 
         // State file: "account <id>" and one "refresh <token>" line per current refresh token.
         void LoadState()
@@ -232,7 +209,6 @@ namespace AccountServiceStandIn
 
         static void Send(HttpListenerContext c, int status, string json)
         {
-            c.Response.AddHeader("Cache-Control", "no-store");
             Send(c, status, "application/json; charset=utf-8", Encoding.UTF8.GetBytes(json));
         }
 
