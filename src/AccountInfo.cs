@@ -72,13 +72,14 @@ namespace RemoteplayUI
         }
 
         /// <summary>
-        /// Sets the name fields and avatar to null and the membership flag to false.
+        /// Sets the name fields, online ID and avatar to null and the membership flag to false.
         /// </summary>
         private void ResetInfo()
         {
             StoredAvatarIcon = null;
             StoredUserFirstName = null;
             StoredUserLastName = null;
+            StoredOnlineId = null;
             StoredPlusMember = false;
         }
 
@@ -113,8 +114,8 @@ namespace RemoteplayUI
         }
 
         /// <summary>
-        /// Call on sign-out so that a later user does not see the earlier user's name, avatar or
-        /// membership.
+        /// Call on sign-out so that a later user does not see the earlier user's name, online ID,
+        /// avatar or membership.
         /// </summary>
         public void ClearInfo()
         {

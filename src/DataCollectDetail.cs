@@ -68,7 +68,7 @@ namespace RemoteplayUI
             // text.
             m_rich_text_box.SelectAll();
             m_rich_text_box.SelectionFont = buttonFont;
-            m_rich_text_box.ForeColor = Color.FromArgb(10, 10, 10);
+            m_rich_text_box.ForeColor = SystemColors.Control;
             m_rich_text_box.BackColor = Color.FromArgb(8, 8, 8);
             m_rich_text_box.SelectionBackColor = Color.FromArgb(8, 8, 8);
             SendMessage(m_rich_text_box.Handle, EM_SETPARAFORMAT, IntPtr.Zero, ref fmt2);

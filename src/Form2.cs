@@ -156,6 +156,7 @@ namespace RemoteplayUI
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
+                    m_setting.EnableConsoleInRestModeValue = dialog.NeedConsoleStandby ? 1 : 0;
                     RaiseForm2Event(dialog.NeedConsoleStandby);
                 }
             }

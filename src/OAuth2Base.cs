@@ -728,6 +728,7 @@ namespace RemoteplayUI
 		public OAUTH_GET_RESULT GetUserProfilePersonalData(string strAccessToken)
 		{
 			OAUTH_GET_RESULT sc_ret = OAUTH_GET_RESULT.OK;
+			AvatarUrl = null;
 
 			// This needs GetUserProfileBaseUrl and an OnlineId source to have run first. Otherwise
 			// the URL is built from null parts.
@@ -773,9 +774,7 @@ namespace RemoteplayUI
 						{ }
 						finally
 						{
-							// AvatarUrl keeps its previous value across calls. A fallback happens
-							// only when it is still null, so an old URL can survive a response
-							// that has none.
+							// Without a personalDetail picture, the top-level avatarUrl is used.
 							if (AvatarUrl == null)
 							{
 								AvatarUrl = jsonObject.avatarUrl;

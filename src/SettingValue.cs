@@ -113,28 +113,28 @@ namespace RemoteplayUI
         {
             SettingValue.form = form;
 
-            // The registry is read only for the first instance. Later instances copy the saved
-            // static values into the shared "current" fields, which discards any unsaved edits.
+            // The registry is read only for the first instance, which copies the saved static
+            // values into the shared "current" fields. Later instances keep the current fields,
+            // so unsaved edits survive until WriteSetting or CancelSetting.
             if (!isFirstSettingValue)
             {
                 InitSettingValue();
                 isFirstSettingValue = true;
+
+                this.ResolutionValue = SettingValue.resolutionValue;
+                this.FramerateValue = SettingValue.framerateValue;
+                this.EnableHdrValue = SettingValue.enableHdrValue;
+                this.PprResolutionValue = SettingValue.pprResolutionValue;
+
+                this.WindowPositionX = SettingValue.windowPositionX;
+                this.WindowPositionY = SettingValue.windowPositionY;
+                this.WindowHeightSize = SettingValue.windowHeightSize;
+                this.WindowWidthSize = SettingValue.windowWidthSize;
+                this.WindowMaxSize = (SettingValue.windowMaxSize == 1);
             }
 
-
-            this.ResolutionValue = SettingValue.resolutionValue;
-            this.FramerateValue = SettingValue.framerateValue;
-            this.EnableHdrValue = SettingValue.enableHdrValue;
-            this.PprResolutionValue = SettingValue.pprResolutionValue;
-
-            this.WindowPositionX = SettingValue.windowPositionX;
-            this.WindowPositionY = SettingValue.windowPositionY;
-            this.WindowHeightSize = SettingValue.windowHeightSize;
-            this.WindowWidthSize = SettingValue.windowWidthSize;
-            this.WindowMaxSize = (SettingValue.windowMaxSize == 1);
-
-            // These bitrates are recomputed from the saved resolution values. The property setters
-            // above have already set them the same way through the enum comparisons.
+            // These bitrates are recomputed from the current resolution values. The property
+            // setters have already set them the same way through the enum comparisons.
             if (PprResolutionValue == 0)
             {
                 PprBandWidthValue = (int)BITRATE.KBPS_15000;
@@ -577,13 +577,13 @@ namespace RemoteplayUI
             SettingValue.pprResolutionValue = currentPprResolutionValue;
         }
         /// <summary>
-        /// Drops unsaved edits by copying the baseline back. The fps and bitrate fields derived
-        /// earlier are not recomputed here.
+        /// Drops unsaved edits by copying the baseline back. The resolution and framerate go
+        /// through their setters, so the fps and bitrate fields are derived again.
         /// </summary>
         public void CancelSetting()
         {
-            currentResolutionValue = SettingValue.resolutionValue;
-            currentFramerateValue = SettingValue.framerateValue;
+            this.ResolutionValue = SettingValue.resolutionValue;
+            this.FramerateValue = SettingValue.framerateValue;
             currentEnableHdrValue = SettingValue.enableHdrValue;
             currentPprResolutionValue = SettingValue.pprResolutionValue;
         }

@@ -176,12 +176,6 @@ namespace RemoteplayUI
 		private void BeforeNavigate(object sender, CoreWebView2NavigationStartingEventArgs e)
 		{
 			string uri=e.Uri;
-			// Every navigation whose URL does not start with this text is canceled, though the
-			// checks below still run.
-			if (!uri.StartsWith("meltanor.com"))
-			{
-				e.Cancel = true;
-			}
 			// Reaching the sign-out or cancel URL ends the dialog without an auth code.
 			if (uri.ToString() == this.npInfo.SignOutUrl.ToString() || uri.ToString() == this.npInfo.CancelUrl.ToString())
 			{

@@ -392,7 +392,8 @@ namespace RemoteplayUI
                     }
 
                     // After a fade, a level the user changed is saved. A level of 0 is stored only
-                    // as the mute flag, so the last non-zero level is still there to restore.
+                    // as the mute flag, so the last non-zero level is still there to restore. Any
+                    // other level is saved and clears the mute flag.
                     if (isActive == true)
                     {
                         if (SoundVolumeValue == 0)
@@ -402,6 +403,7 @@ namespace RemoteplayUI
                         else
                         {
                             Setting.SoundVolumeValue = SoundVolumeValue;
+                            Setting.IsSoundVolumeMutedValue = 0;
                         }
                     }
 
@@ -434,7 +436,7 @@ namespace RemoteplayUI
         public void HideSoundVolume()
         {
             // The saving rule is the same as after a fade: 0 sets the mute flag, and any other
-            // value replaces the saved level.
+            // value replaces the saved level and clears the mute flag.
             isFading = false;
             Visible = false;
             if (isActive == true)
@@ -446,6 +448,7 @@ namespace RemoteplayUI
                 else
                 {
                     Setting.SoundVolumeValue = SoundVolumeValue;
+                    Setting.IsSoundVolumeMutedValue = 0;
                 }
             }
             isActive = false;
@@ -566,6 +569,7 @@ namespace RemoteplayUI
                 else
                 {
                     Setting.SoundVolumeValue = SoundVolumeValue;
+                    Setting.IsSoundVolumeMutedValue = 0;
                 }
             }
             isActive = false;

@@ -70,6 +70,7 @@ namespace RemoteplayUI.Tests
                 Invoke(window, "OnSettingWpfEvent", null, new SettingWpfEventArgs { result = SETTING_WPF_EVENT.HYPERLINK });
                 Assert.True(StartTests.PumpUntil(() => !SettingValue.IsSignIn));
                 Assert.Null(AccountInfo.GetInstance.UserFirstName);
+                Assert.Null(AccountInfo.GetInstance.OnlineId);
                 Assert.False(new OAuth2Base().ValidateToken(AccountServiceFixture.ClientId, AccountServiceFixture.ClientSecret));
             }
         }
@@ -86,13 +87,14 @@ namespace RemoteplayUI.Tests
                 resolution.selectedIndex = (int)ResolutionRangeEnum.VALUE_1920_1080;
                 Invoke(window, "OnSettingVideoQualityWpfEvent", null, resolution);
                 Invoke(window, "EndSettings", false);
-                Assert.Equal((int)ResolutionRangeEnum.VALUE_1280_720, SettingValueTests.Restart().ResolutionValue);
 
+                // The window's own SettingValue, as the program connects with it.
                 RemotePlayCtlMethods.setAccessTokenPtr("token");
                 Connect(window);
                 double bandWidth;
                 RemotePlayCtl.GetRateBitValue(out bandWidth);
                 Assert.Equal((int)BITRATE.KBPS_10000, bandWidth);
+                Assert.Equal((int)ResolutionRangeEnum.VALUE_1280_720, SettingValueTests.Restart().ResolutionValue);
             }
         }
 

@@ -79,6 +79,9 @@ namespace RemoteplayUI.Tests
             setting.WriteSetting();
 
             setting.ResolutionValue = (int)ResolutionRangeEnum.VALUE_1920_1080;
+            // Another instance, as the data-collection link makes one, keeps the unsaved edit.
+            new SettingValue();
+            Assert.Equal((int)ResolutionRangeEnum.VALUE_1920_1080, setting.ResolutionValue);
             setting.CancelSetting();
             Assert.Equal((int)ResolutionRangeEnum.VALUE_1280_720, setting.ResolutionValue);
 

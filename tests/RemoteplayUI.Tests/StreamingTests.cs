@@ -212,6 +212,12 @@ namespace RemoteplayUI.Tests
             Assert.True(StartTests.PumpUntil(() => SettingValueTests.Restart().IsSoundVolumeMutedValue == 0));
             RemotePlayCtlMethods.getVolumeForAppSpeakerPtr(out volume);
             Assert.Equal(40, volume);
+
+            // Muted again, then a level chosen on the slider clears the mute flag for the next stream.
+            Click(popup, new Point(20, 100));
+            Assert.True(StartTests.PumpUntil(() => SettingValueTests.Restart().IsSoundVolumeMutedValue == 1));
+            Click(popup, new Point(20, 46));
+            Assert.True(StartTests.PumpUntil(() => SettingValueTests.Restart().IsSoundVolumeMutedValue == 0));
         }
 
         /// <summary>
