@@ -152,7 +152,7 @@ namespace RemoteplayUI
         // 終了確認（CloseDialog は WPF を使うのでこのメソッドだけに置く）
         private void AskEndStreaming()
         {
-            using (CloseDialog dialog = new CloseDialog(new SettingValue().EnableConsoleInRestModeValue == 1))
+            using (CloseDialog dialog = new CloseDialog(m_setting.EnableConsoleInRestModeValue == 1))
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
