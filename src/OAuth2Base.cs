@@ -11,6 +11,7 @@ using System.Management;
 using System.Security.AccessControl;
 using System.Security;
 using System.Web;
+using System.Web.Script.Serialization;
 using Microsoft.CSharp.RuntimeBinder;
 using System.Runtime.CompilerServices;
 
@@ -272,7 +273,7 @@ namespace RemoteplayUI
 				// Only the opening brace is stripped. GetUuid returns an empty string when Windows
 				// gives no system ID.
 				string strUuid = GetUuid().Replace("{", "");
-				nvc["device_info"] = "{\"widthPixel\":1920, \"heightPixel\":1080, \"model\":\"node-typescript-oauth2-flow\", \"uuid\": \"" + strUuid;
+				nvc["device_info"] = "{\"widthPixel\":1920, \"heightPixel\":1080, \"model\":\"node-typescript-oauth2-flow\", \"uuid\": \"" + strUuid + "\"}";
 			}
 			else if (iGrantType == (int)jOAUTH_GET_TYPE.GrantRefreshToken)
 			{
@@ -283,11 +284,10 @@ namespace RemoteplayUI
 
 			//Dictionaryを文字列に変換
 			string strPostSrc = "";
-			// Values are joined without URL encoding, and every pair, including the first, starts
-			// with '&'.
+			// Values are URL-encoded, and every pair, including the first, starts with '&'.
 			foreach (string key in nvc.Keys)
 			{
-				strPostSrc += String.Format("&{0}={1}", key, nvc[key]);
+				strPostSrc += String.Format("&{0}={1}", key, HttpUtility.UrlEncode(nvc[key]));
 			}
 
 			//文字列をbyte型配列に変換
@@ -675,10 +675,10 @@ namespace RemoteplayUI
 			int iStatusCode = 0;
 
             // URI
-            string strUrl = $"https://{UserProfileBaseUrl}/api/v1/users/{OnlineId}/profile2/set";
+            string strUrl = $"{UserProfileBaseUrl}/api/v1/users/{OnlineId}/profile2/set";
 
             // 送信データを作る
-            dynamic sendData = new Dictionary<string, string>();
+            dynamic sendData = new Dictionary<string, object>();
             dynamic psnProfile = new Dictionary<string, string>();
             sendData["Status"] = "PSXCOMMONINFO";
             psnProfile["RoomId"] = strRoomId;
@@ -688,9 +688,8 @@ namespace RemoteplayUI
             sendData["psnProfile"] = psnProfile;
 
             byte[] bSendData = null;
-            // The body is whatever ToString gives on the dictionary, sent under a form content
-            // type.
-            bSendData = Encoding.ASCII.GetBytes(sendData.ToString());
+            // The body is the dictionary as JSON text, sent under a form content type.
+            bSendData = Encoding.ASCII.GetBytes(new JavaScriptSerializer().Serialize(sendData));
 
             // WebRequestの作成
             HttpWebRequest wr = (HttpWebRequest)WebRequest.Create(strUrl);
@@ -715,6 +714,7 @@ namespace RemoteplayUI
 			//応答データを読み出すStreamReaderを作成
 			StreamReader srReadData = new StreamReader(resStrm, Encoding.UTF8);
 			string strResSrc = srReadData.ReadToEnd();
+			srReadData.Close();
 
             // This always returns 0. HTTP errors surface as WebException to the caller.
             return iStatusCode;

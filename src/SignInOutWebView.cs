@@ -298,9 +298,7 @@ namespace RemoteplayUI
 		private async Task<bool> InitializeAsync()
 		{
 			bool result=false;
-			// No separator is added, so the folder name is joined onto the LocalApplicationData
-			// path itself.
-			string userDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "RemotePlayData";
+			string userDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RemotePlayData");
 			if (!Directory.Exists(userDataFolder))
 			{
 				Directory.CreateDirectory(userDataFolder);

@@ -13,9 +13,12 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization.Json;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using System.Xml;
+using System.Xml.Linq;
 
 namespace AccountServiceStandIn
 {
@@ -133,6 +136,9 @@ namespace AccountServiceStandIn
                 using (var reader = new StreamReader(req.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
                 Dictionary<string, string> form = Pairs(body);
                 string grant = Get(form, "grant_type");
+                // A code is traded only with this client's Base64 credentials as device_id and a JSON object as device_info.
+                if (grant == "authorization_code" && (Get(form, "device_id") != Convert.ToBase64String(Encoding.UTF8.GetBytes(clientId + ":" + clientSecret)) || !JsonObject(Get(form, "device_info"))))
+                { Send(c, 400, Obj("error", "invalid_request")); return; }
                 bool ok = grant == "authorization_code" ? codes.Remove(Get(form, "code") ?? "")
                         : grant == "refresh_token" && refreshTokens.Remove(Get(form, "refresh_token") ?? "");
                 if (!ok) { Send(c, 400, Obj("error", "invalid_grant")); return; }
@@ -228,9 +234,18 @@ namespace AccountServiceStandIn
             foreach (string p in s.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 int e = p.IndexOf('=');
-                d[Uri.UnescapeDataString(e < 0 ? p : p.Substring(0, e))] = e < 0 ? "" : Uri.UnescapeDataString(p.Substring(e + 1));
+                d[Unescape(e < 0 ? p : p.Substring(0, e))] = e < 0 ? "" : Unescape(p.Substring(e + 1));
             }
             return d;
+        }
+
+        // Form encoding: '+' stands for a space.
+        static string Unescape(string s) => Uri.UnescapeDataString(s.Replace('+', ' '));
+
+        static bool JsonObject(string s)
+        {
+            try { return (string)XElement.Load(JsonReaderWriterFactory.CreateJsonReader(Encoding.UTF8.GetBytes(s ?? ""), XmlDictionaryReaderQuotas.Max)).Attribute("type") == "object"; }
+            catch (Exception) { return false; }
         }
 
         static string Get(Dictionary<string, string> d, string key) => d.TryGetValue(key, out string v) ? v : null;

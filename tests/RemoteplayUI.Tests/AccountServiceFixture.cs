@@ -12,7 +12,8 @@ namespace RemoteplayUI.Tests
     public sealed class AccountServiceFixture : IDisposable
     {
         public const string ClientId = "test-client";
-        public const string ClientSecret = "test-secret";
+        // The '~' gives a '+' in the Base64 device_id, which the token request must form-encode.
+        public const string ClientSecret = "test-secret~";
         private readonly AccountService service;
 
         public AccountServiceFixture()
