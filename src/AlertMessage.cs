@@ -308,6 +308,12 @@ namespace RemoteplayUI
             // Alerts stay 5 seconds by default. The two controller update errors stay 8 seconds.
             int BallonMessageInterval = BallonMessageProcessInterval;
 
+            // Each resource access makes a new icon bitmap, so the previous alert's one is released.
+            if (_BallonMessageIconBitMap != null)
+            {
+                _BallonMessageIconBitMap.Dispose();
+            }
+
             switch (iconType)
             {
                 case AlertIconType.TYPE_CONTROLLER_DISCONNECTED:
@@ -385,6 +391,8 @@ namespace RemoteplayUI
                 DrawAlertMessageBitmap((int)BallonSizeF.Width, (int)BallonSizeF.Height, BallonMessageText, BallonMessageFont, _BallonMessageIconBitMap);
             }
             DrawAlertMessageBitmap(_MessageWindowBitMap);
+            referenceFont.Dispose();
+            BallonMessageFont.Dispose();
 
             if (wasParentEnabled)
             {
@@ -538,7 +546,8 @@ namespace RemoteplayUI
         }
 
         /// <summary>
-        /// Stops and drops the timer without touching the queue or the window's visibility.
+        /// Stops and drops the timer and empties the queue, without touching the window's
+        /// visibility. The next ShowAlert is displayed at once.
         /// </summary>
         public void StopAlertMessage()
         {
@@ -548,6 +557,7 @@ namespace RemoteplayUI
                 _BallonMessageProcessTimer.Dispose();
                 _BallonMessageProcessTimer = null;
             }
+            _AlertIconType_Queue.Clear();
         }
         /// <summary>
         /// Uses the same centring as SetBitmap, so the balloon follows the streaming window when it

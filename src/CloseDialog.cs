@@ -28,6 +28,7 @@ namespace RemoteplayUI {
                         // The button font is given in pixels, so it must be scaled by hand: 12 px
                         // at 96 DPI becomes 18 px at 144 DPI.
                         Font scaledFont = new Font(font.Name, viewScale * (96 / 8), font.Style, GraphicsUnit.Pixel);
+                        font.Dispose();
 
 						LocaleChecker.AdjustFontAndLayoutForWindowsForm(this);
 

@@ -13,8 +13,8 @@ namespace RemoteplayUI
     {
         /// <summary>
         /// Loads the native streaming library from the start-up folder and binds each required
-        /// export to its static delegate in RemotePlayCtlMethods. It returns false as soon as one
-        /// export is missing.
+        /// export to its static delegate in RemotePlayCtlMethods. It returns false when the library
+        /// does not load or as soon as one export is missing.
         /// </summary>
         private static bool check_init_function()
         {
@@ -689,7 +689,7 @@ namespace RemoteplayUI
                 #endregion
             }
 
-            return (true);
+            return (dll_rp_hook_dll != IntPtr.Zero);
         }
 
         /// <summary>

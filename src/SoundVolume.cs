@@ -178,7 +178,7 @@ namespace RemoteplayUI
             {
                 if (screenDC != IntPtr.Zero)
                 {
-                    ReleaseDC(IntPtr.Zero, screenDC);
+                    ReleaseDC(Handle, screenDC);
                 }
 
                 // The original bitmap is selected back into memDC first, because a GDI bitmap
@@ -654,6 +654,7 @@ namespace RemoteplayUI
             wndSpkImgUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeFore, 0, 0);
             wndSpkImgUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeTab, 0, 0);
             wndSpkImgUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeValue, 0, 0);
+            wndSpkImgUpdateGraphics.Dispose();
 
             UpdateBitmap(bitmapSpeakerFullVolumeBack);
         }
@@ -789,6 +790,7 @@ namespace RemoteplayUI
             wndSpkFadeUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeFore, 0, 0);
             wndSpkFadeUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeTab, 0, 0);
             wndSpkFadeUpdateGraphics.DrawImage(bitmapSpeakerFullVolumeValue, 0, 0);
+            wndSpkFadeUpdateGraphics.Dispose();
 
             UpdateBitmap(bitmapSpeakerFullVolumeBack);
         }
@@ -864,7 +866,7 @@ namespace RemoteplayUI
                     imgVolumeBarSetting = imgSpeakerFullVolumeInactive;
                 }
             }
-            wndSpkImgUpdateTabGraphics.DrawImage(imgVolumeBarSetting, (int)(_display_area_offset_y * screenMagnificationValue), (int)(_track_y * screenMagnificationValue), (int)(_track_y * screenMagnificationValue), (int)(_track_y * screenMagnificationValue));
+            wndSpkImgUpdateTabGraphics.DrawImage(imgVolumeBarSetting, (int)(_display_area_offset_y * screenMagnificationValue), (int)(_track_y * screenMagnificationValue), (int)(_track_width * screenMagnificationValue), (int)(_track_height * screenMagnificationValue));
 
 
 

@@ -414,7 +414,7 @@ namespace RemoteplayUI
             finally
             {
                 if (screenDc != IntPtr.Zero)
-                    ReleaseDC(IntPtr.Zero, screenDc);
+                    ReleaseDC(this.Handle, screenDc);
 
                 // The old bitmap goes back into memDc first, and only then is hBitmap deleted. The
                 // memory DC is deleted last.
