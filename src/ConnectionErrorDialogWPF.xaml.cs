@@ -40,8 +40,8 @@ namespace RemoteplayUI {
 			// the older model's strings.
 			bool IsPS5 = connect_target == 0;
 
-			// Each branch sets only what it shows and collapses the rest; the Visibility changes
-			// are never undone here, so a reused control keeps rows hidden by an earlier call.
+			// Each branch sets only what it shows and collapses the rest; UpdateConnectionHint
+			// shows every row again first.
 			if (type == CONNECTION_ERROR_TYPE.NOT_FOUND) {
 				ConnectError.Text = (IsPS5) ? RpUIres._Z6a04_3 : RpUIres._Z5i034_3;
 				HintTitle.Text = RpUIres._Z4e02_3;
@@ -155,10 +155,17 @@ namespace RemoteplayUI {
 		}
 
 		/// <summary>
-		/// The fourth hint row is not cleared here; every branch that shows it sets its text, and
-		/// the others collapse it.
+		/// The fourth hint row's text is not cleared here; every branch that shows it sets its
+		/// text, and the others collapse it. Every row collapsed by an earlier call is shown again.
 		/// </summary>
 		private void UpdateConnectionHint() {
+			ErrorMessage.Visibility = Visibility.Visible;
+			HintBullet1.Visibility = Visibility.Visible;
+			BulletDecoratorHint1.Visibility = Visibility.Visible;
+			BulletDecoratorHint2.Visibility = Visibility.Visible;
+			BulletDecoratorHint3.Visibility = Visibility.Visible;
+			BulletDecoratorHint4.Visibility = Visibility.Visible;
+
 			ConnectError.Text = "";
 			ErrorMessage.Text = "";
 

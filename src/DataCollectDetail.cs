@@ -47,6 +47,7 @@ namespace RemoteplayUI
 
             Font f = new Font("Segoe UI", 12.0f);
             Font buttonFont = new Font(f.Name, 12.0f * m_dpi_rate, f.Style, GraphicsUnit.Pixel);
+            f.Dispose();
 
             int ws_sizable = this.Size.Height - this.ClientSize.Height;
             int hs_sizable = this.Size.Width - this.ClientSize.Width;
@@ -57,8 +58,8 @@ namespace RemoteplayUI
             // cbSize must equal the marshalled struct size, or the control may ignore the message.
             fmt2.cbSize = (uint)Marshal.SizeOf(typeof(PARAFORMAT2));
             fmt2.dwMask = PFM_LINESPACING;
-            // Rule 4 means dyLineSpacing is an exact spacing in twips.
-            fmt2.bLineSpacingRule = (byte)0x4; // レイアウトの設定のみではRTLにした時にズレてしまうので直接設定
+            // Rule 5 means dyLineSpacing / 20 lines, so 25 gives 1.25 lines.
+            fmt2.bLineSpacingRule = (byte)0x5; // レイアウトの設定のみではRTLにした時にズレてしまうので直接設定
             // y is 96/dpi and the rate is dpi/96, so they cancel: the value is 25 at every DPI.
             fmt2.dyLineSpacing = (int)(y * 25.1f * m_dpi_rate);
 

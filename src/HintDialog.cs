@@ -57,6 +57,7 @@ namespace RemoteplayUI
             Font f = new Font("Segoe UI", 12.0f);
             // The size is in pixels, so it is scaled by hand: 12 px at 96 DPI, 18 px at 144 DPI.
             Font buttonFont = new Font(f.Name, 12.0f * m_dpi_rate, f.Style, GraphicsUnit.Pixel);
+            f.Dispose();
 
             this.Text = RpUIres.car;
             this.BackColor = Color.FromArgb(46, 46, 46);

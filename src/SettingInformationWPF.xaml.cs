@@ -97,7 +97,8 @@ namespace RemoteplayUI
             // WPF cannot show a System.Drawing bitmap directly, so it is re-encoded as PNG into
             // memory and decoded as a WPF frame.
             appIcon.Save(appIconWPFFile, System.Drawing.Imaging.ImageFormat.Png);
-            // The stream is not rewound after Save; the decoder reads it from the start as given.
+            // Save leaves the stream at its end, so it is rewound for the decoder.
+            appIconWPFFile.Position = 0;
             ImageSource iconImage = new PngBitmapDecoder(appIconWPFFile, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default).Frames[0];
             AppIcon.Source = iconImage;
         }
@@ -146,7 +147,7 @@ namespace RemoteplayUI
             // The NAT text may wrap to a new line count, so layout is flushed first to get the
             // notices area's new position.
             this.TextBlockNatType.UpdateLayout();
-            var iPNArea  = this.IntellectualPropertyNoticesArea.TranslatePoint(new System.Windows.Point(4, 4), this.InformationArea);
+            var iPNArea  = this.IntellectualPropertyNoticesArea.TranslatePoint(new System.Windows.Point(0, 0), this.InformationArea);
             // Stretches the notices box to fill the rest of the control: its top in
             // InformationArea coordinates plus a 12 bottom margin and 3 spare is taken off
             // ActualHeight. With ActualHeight 400 and the area's top at 250, the box gets 400 -

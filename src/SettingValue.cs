@@ -432,8 +432,8 @@ namespace RemoteplayUI
                 if (SettingValue.resolutionValue >= (int)ResolutionRangeEnum.VALUE_2048_1080)
                 {
                     SettingValue.resolutionValue = (int)ResolutionRangeEnum.VALUE_960_540;
+                    SettingValue.pprResolutionValue = (int)PprResolutionValueEnum.VALUE_2048_1080;
                 }
-                SettingValue.pprResolutionValue = (int)PprResolutionValueEnum.VALUE_2048_1080;
             }
             catch (NullReferenceException ne)
             {

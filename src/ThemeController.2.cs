@@ -58,15 +58,11 @@ internal partial class ThemeController
     }
     public bool IsApplicationLightTheme()
     {
-        // Compares the current app theme with the one cached by Initialize, so it is true when
-        // they match, whatever that theme is.
-        return GetApplicationTheme() == theme;
+        return GetApplicationTheme() == RemoteplayUI.ThemeMode.Light;
     }
     public bool IsWindowsLightTheme()
     {
-        // Compares the current scaling with the value cached by Initialize, so it reports whether
-        // scaling is unchanged.
-        return GetWindowsUserZoomFactor() == zoomFactor;
+        return GetWindowsTheme() == RemoteplayUI.ThemeMode.Light;
     }
     /// <summary>
     /// Refreshes both cached values; call again after the user changes theme or scaling.

@@ -224,11 +224,11 @@ partial class ThemeController
             return null;
         System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
         // In right-to-left locales pictures are mirrored horizontally. RotateFlip changes the
-        // passed Bitmap in place, so if the same object were converted twice, the second flip
-        // would undo the first.
+        // passed Bitmap in place; the Bitmap is released once saved, so each call takes its own.
         if (RemoteplayUI.LocaleChecker.IsRtl())
             image.RotateFlip(System.Drawing.RotateFlipType.RotateNoneFlipX);
         image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
+        image.Dispose();
         // With BitmapCacheOption.Default the decoder may still read from the stream after this
         // method returns, so the MemoryStream is left open and not disposed here.
         PngBitmapDecoder pngBitmapDecoder = new PngBitmapDecoder(memoryStream, BitmapCreateOptions.None, BitmapCacheOption.Default);

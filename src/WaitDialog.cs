@@ -54,10 +54,12 @@ namespace RemoteplayUI
 
         public void setTimeout(int timeout)
         {
-            // Values below one tick interval are ignored and the previous timeout is kept.
+            // Values below one tick interval are ignored and the previous timeout is kept. The bar
+            // is full after the last tick.
             if (timeout >= this.timer.Interval)
             {
                 this.timeout = timeout;
+                this.pGreenBar.Maximum = timeout / this.timer.Interval;
             }
         }
 
@@ -71,8 +73,8 @@ namespace RemoteplayUI
 
         private void TimerTick(object sender, EventArgs e)
         {
-            // The bar value rises by one per tick; throws if time passes the bar's Maximum (100 by
-            // default), so a timeout over about 8 s at 80 ms ticks would throw.
+            // The bar value rises by one per tick, up to the Maximum that setTimeout set (100 by
+            // default).
             this.pGreenBar.Value = this.time++;
             this.pGreenBar.Update();
             // Elapsed time is ticks × interval; a 4000 ms timeout with 80 ms ticks closes after 50
@@ -98,6 +100,8 @@ namespace RemoteplayUI
                 {
                     this.components.Dispose();
                 }
+                // The timer is not in components; a close through the close box leaves it running.
+                this.timer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -76,6 +76,7 @@ namespace RemoteplayUI.Tests
             var setting = Restart();
             setting.ResolutionValue = (int)ResolutionRangeEnum.VALUE_1280_720;
             setting.FramerateValue = (int)FramerateEnum.VALUE_60;
+            setting.PprResolutionValue = (int)PprResolutionValueEnum.VALUE_1280_720;
             setting.WriteSetting();
 
             setting.ResolutionValue = (int)ResolutionRangeEnum.VALUE_1920_1080;
@@ -90,6 +91,7 @@ namespace RemoteplayUI.Tests
             Assert.Equal((int)FramerateEnum.VALUE_60, setting.FramerateValue);
             Assert.Equal((int)BITRATE.KBPS_10000, setting.BandWidthValue);
             Assert.Equal((int)FPS.FPS_60, setting.FpsValue);
+            Assert.Equal((int)PprResolutionValueEnum.VALUE_1280_720, setting.PprResolutionValue);
         }
     }
 }
