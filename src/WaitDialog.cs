@@ -54,8 +54,8 @@ namespace RemoteplayUI
 
         public void setTimeout(int timeout)
         {
-            // Values below one tick interval are ignored and the previous timeout is kept. The bar
-            // is full after the last tick.
+            // Values below one tick interval are ignored and the previous timeout is kept. The bar's
+            // Maximum is the number of whole ticks in the timeout, so no tick passes it.
             if (timeout >= this.timer.Interval)
             {
                 this.timeout = timeout;
