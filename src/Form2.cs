@@ -50,7 +50,7 @@ namespace RemoteplayUI
             InitializeComponent();
             this.Text = RpUIres.car;
             Graphics g = CreateGraphics();
-            m_dpi_rate = g.DpiX / 96.0f;
+            m_dpi_rate = g.DpiX / Constant.FormDefaultDpi;
             g.Dispose();
 
             // ウィンドウ位置・サイズ
@@ -343,14 +343,14 @@ namespace RemoteplayUI
         // パッドの充電状態と残量。放電中に空になったら一度だけアラート
         private void ReadPadBattery()
         {
-            int flag, level, percent;
-            if (!m_toolbar.BatteryConnected || RemotePlayCtl.GetPadBattery(out flag, out level, out percent) != 0)
+            int chargeState, level, percent;
+            if (!m_toolbar.BatteryConnected || RemotePlayCtl.GetPadBattery(out chargeState, out level, out percent) != 0)
             {
                 return;
             }
-            m_toolbar.ChargeState = flag;
+            m_toolbar.ChargeState = chargeState;
             m_toolbar.BatteryLevel = level;
-            bool low = flag == CHARGE_STATE_DISCHARGING && level == 0;
+            bool low = chargeState == CHARGE_STATE_DISCHARGING && level == 0;
             if (low && !m_battery_low)
             {
                 m_alert.ShowAlert(AlertIconType.TYPE_CONTROLLER_LOW_BATTERY);

@@ -23,12 +23,11 @@ namespace RemoteplayUI
             // its folder first, not in the executable's. The handle is never freed, so the module
             // stays mapped for the life of the process, and every delegate bound below depends on
             // that.
-            IntPtr dll_rp_hook_dll = (Kernel32Methods.LoadLibraryEx(Application.StartupPath + MagicValue.M_121, IntPtr.Zero, RemoteplayUI.Kernel32Methods.LOAD_WITH_ALTERED_SEARCH_PATH));
+            IntPtr dll_rp_hook_dll = Kernel32Methods.LoadLibraryEx(Application.StartupPath + MagicValue.M_121, IntPtr.Zero, RemoteplayUI.Kernel32Methods.LOAD_WITH_ALTERED_SEARCH_PATH);
 
             if (dll_rp_hook_dll != IntPtr.Zero)
             {
-                IntPtr procAdr2 = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d));
-                IntPtr dlpProcAdr = procAdr2;
+                IntPtr dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d);
 
 #pragma warning disable IDE0017
 
@@ -48,7 +47,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.initPtr = (RemotePlayCtlMethods.Function1)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function1));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_10C));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_10C);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -57,7 +56,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.sendvideohPtr = (RemotePlayCtlMethods.Function2)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function2));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_112));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_112);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -66,7 +65,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.constartPtr = (RemotePlayCtlMethods.Function3)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function3));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_114));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_114);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -75,7 +74,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.setvideoresPtr = (RemotePlayCtlMethods.Function4)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function4));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_116));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_116);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -84,7 +83,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.setbwspeedPtr = (RemotePlayCtlMethods.Function5)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function5));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_118));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_118);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -93,7 +92,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.setvideofpsPtr = (RemotePlayCtlMethods.Function6)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function6));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_122));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_122);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -102,7 +101,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.conabrtPtr = (RemotePlayCtlMethods.Function7)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function7));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12a));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12a);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -111,7 +110,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.finPtr = (RemotePlayCtlMethods.Function8)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function8));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11e));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11e);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -120,7 +119,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.startcapPtr = (RemotePlayCtlMethods.Function9)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function9));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -130,7 +129,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function10));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12b));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12b);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -139,7 +138,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.geterrPtr = (RemotePlayCtlMethods.Function13)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function13));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11a));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11a);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -151,7 +150,7 @@ namespace RemoteplayUI
                     // Some export names are built by joining two constants. Changing a single
                     // MagicValue constant can therefore change several lookups at once, not just
                     // the one where it appears alone.
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_12d));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_12d);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -160,7 +159,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.resizewinPtr = (RemotePlayCtlMethods.Function15)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function15));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12e));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12e);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -169,7 +168,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.senddeterPtr = (RemotePlayCtlMethods.Function16)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function16));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -178,7 +177,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.sendPadPtr = (RemotePlayCtlMethods.Function101)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function101));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_130));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_130);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -187,7 +186,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.togloPtr = (RemotePlayCtlMethods.Function102)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function102));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -196,7 +195,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.swloPtr = (RemotePlayCtlMethods.Function103)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function103));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_132));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_132);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -205,7 +204,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.mvloPtr = (RemotePlayCtlMethods.Function104)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function104));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -215,7 +214,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function105));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11b));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11b);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -224,7 +223,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.inputpassPtr = (RemotePlayCtlMethods.Function106)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function106));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_130));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_130);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -233,7 +232,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.isps4regPtr = (RemotePlayCtlMethods.Function107)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function107));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_138));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_138);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -242,7 +241,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.clistartPtr = (RemotePlayCtlMethods.Function108)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function108));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_127));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_127);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -251,7 +250,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.starthomePtr = (RemotePlayCtlMethods.Function109)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function109));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12b + MagicValue.M_131));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12b + MagicValue.M_131);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -260,7 +259,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.startinetPtr = (RemotePlayCtlMethods.Function110)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function110));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -269,7 +268,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.startdiagnatPtr = (RemotePlayCtlMethods.Function111)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function111));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13b));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13b);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -278,7 +277,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.getpadbatPtr = (RemotePlayCtlMethods.Function113)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function113));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -287,7 +286,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.getnpconfPtr = (RemotePlayCtlMethods.Function114)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function114));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_138 + MagicValue.M_12b));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_138 + MagicValue.M_12b);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -296,7 +295,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.removeregkeyPtr = (RemotePlayCtlMethods.Function115)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function115));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -305,7 +304,7 @@ namespace RemoteplayUI
                     RemotePlayCtlMethods.isoppadPtr = (RemotePlayCtlMethods.Function116)Marshal.GetDelegateForFunctionPointer(
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function116));
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_13b));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_13b);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -315,7 +314,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function117));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_130));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_130);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -325,7 +324,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function118));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_121 + MagicValue.M_13c));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_121 + MagicValue.M_13c);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -335,7 +334,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function119));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_12d));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_12d);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -345,7 +344,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function120));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13b + MagicValue.M_130));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13b + MagicValue.M_130);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -355,7 +354,7 @@ namespace RemoteplayUI
                         dlpProcAdr, typeof(RemotePlayCtlMethods.Function121));
 
 
-                    dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_117 + MagicValue.M_134));
+                    dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_117 + MagicValue.M_134);
                     if (dlpProcAdr == IntPtr.Zero)
                     {
                         return false;
@@ -366,7 +365,7 @@ namespace RemoteplayUI
 
 #region fusion_support
                     {
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -375,7 +374,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.setoskPtr = (RemotePlayCtlMethods.Function123)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function123));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_117 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_117 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -384,7 +383,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.setoskinPtr = (RemotePlayCtlMethods.Function124)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function124));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11b + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11b + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -393,7 +392,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.notifyoskstopPtr = (RemotePlayCtlMethods.Function125)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function125));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_12c));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_12c);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -402,7 +401,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.getoskparam = (RemotePlayCtlMethods.Function126)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function126));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_122 + MagicValue.M_12e));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_122 + MagicValue.M_12e);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -411,7 +410,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.getoskfilterPtr = (RemotePlayCtlMethods.Function127)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function127));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + MagicValue.M_11d));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + MagicValue.M_11d);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -420,7 +419,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.susvideoPtr = (RemotePlayCtlMethods.Function128)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function128));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + MagicValue.M_11c));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + MagicValue.M_11c);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -429,7 +428,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.resvideoPtr = (RemotePlayCtlMethods.Function129)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function129));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_135 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_135 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -438,7 +437,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.iswifiPtr = (RemotePlayCtlMethods.Function130)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function130));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -447,7 +446,7 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.startmicPtr = (RemotePlayCtlMethods.Function131)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function131));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_133));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_113 + MagicValue.M_133);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -456,32 +455,32 @@ namespace RemoteplayUI
                         RemotePlayCtlMethods.stopmicPtr = (RemotePlayCtlMethods.Function132)Marshal.GetDelegateForFunctionPointer(
                             dlpProcAdr, typeof(RemotePlayCtlMethods.Function132));
 
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_135 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_135 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
 
                         RemotePlayCtlMethods.setmutPtr = (RemotePlayCtlMethods.Function133)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function133));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.regmicvolPtr = (RemotePlayCtlMethods.Function134)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function134));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_119 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_119 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.unregmicvolPtr = (RemotePlayCtlMethods.Function135)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function135));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_124 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_124 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.enablebiPtr = (RemotePlayCtlMethods.Function136)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function136));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_123 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_123 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -490,133 +489,133 @@ namespace RemoteplayUI
                         // If the left operand is a string, C# appends the decimal text of the
                         // integer: + 1 adds "1". The name is looked up exactly as built, so the
                         // digits must match the export.
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + 1));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_120 + 1);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getoskDisplayedTextPtr = (RemotePlayCtlMethods.Function138)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function138));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_130 + MagicValue.M_131));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_130 + MagicValue.M_131);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setConnecttionTargetPtr = (RemotePlayCtlMethods.Function139)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function139));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13d));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13d);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setaccountidPtr = (RemotePlayCtlMethods.Function140)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function140));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.isHdrSupportedPtr = (RemotePlayCtlMethods.Function141)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function141));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_13d));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_13d);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setEnableHdrStreamPtr = (RemotePlayCtlMethods.Function142)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function142));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_139));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_139);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getRegisteredDeviceInfoPtr = (RemotePlayCtlMethods.Function143)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function143));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.requestDeviceListPtr = (RemotePlayCtlMethods.Function144)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function144));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_13e));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_139 + MagicValue.M_13e);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getDeviceListPtr = (RemotePlayCtlMethods.Function145)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function145));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13d + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_13d + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setAccessTokenPtr = (RemotePlayCtlMethods.Function146)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function146));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12c + MagicValue.M_13c));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12c + MagicValue.M_13c);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setSelectedDeviceListIndexPtr = (RemotePlayCtlMethods.Function147)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function147));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_136 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_136 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getConnecttionTargetPtr = (RemotePlayCtlMethods.Function148)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function148));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_136 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_136 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getSelectedDeviceListIndexPtr = (RemotePlayCtlMethods.Function149)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function149));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_12c));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_12c);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.requestTargetOnStandbyPtr = (RemotePlayCtlMethods.Function150)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function150));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_130));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_130);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.requestTargetToHomeScreenPtr = (RemotePlayCtlMethods.Function151)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function151));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_134));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_134);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.checkUpdatePtr = (RemotePlayCtlMethods.Function152)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function152));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_134 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getUpdateInfoPtr = (RemotePlayCtlMethods.Function153)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function153));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setMuteStatePtr = (RemotePlayCtlMethods.Function154)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function154));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_139));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_133 + MagicValue.M_139);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getPadInfomationPtr = (RemotePlayCtlMethods.Function155)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function155));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131 + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131 + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.getAccountIdPtr = (RemotePlayCtlMethods.Function156)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function156));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131 + MagicValue.M_139));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_131 + MagicValue.M_139);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.IsChildAccountPtr = (RemotePlayCtlMethods.Function157)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function157));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_139));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_139);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.isConnectedStandardPs4Ptr = (RemotePlayCtlMethods.Function158)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function158));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_137));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_12f + MagicValue.M_137);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -625,49 +624,49 @@ namespace RemoteplayUI
                         // When the constants are strings, the integer suffix is appended as
                         // decimal digits. For example, 0x1 adds "1", 0x5 adds "5", 0x3 adds "3",
                         // 0xF adds "15" and 0x17 adds "23". A hex-looking suffix is never written.
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x1));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x1);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.addKeyboardPtr = (RemotePlayCtlMethods.Function160)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function160));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x5));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x5);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.removeKeyboardPtr = (RemotePlayCtlMethods.Function161)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function161));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x17));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x17);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setKeyboardDataPtr = (RemotePlayCtlMethods.Function162)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function162));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x3));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x3);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.resetKeyboardDataPtr = (RemotePlayCtlMethods.Function163)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function163));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0xF));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0xF);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.enableKeyboardInputPtr = (RemotePlayCtlMethods.Function164)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function164));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x13));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_139 + 0x13);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setTextScalePtr = (RemotePlayCtlMethods.Function165)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function165));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13f + 0x1));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13f + 0x1);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
                         }
                         RemotePlayCtlMethods.setVolumeForAppSpeakerPtr = (RemotePlayCtlMethods.Function166)Marshal.GetDelegateForFunctionPointer(dlpProcAdr, typeof(RemotePlayCtlMethods.Function166));
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13f + 0x5));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_137 + MagicValue.M_13f + 0x5);
                         if (dlpProcAdr == IntPtr.Zero)
                         {
                             return false;
@@ -676,7 +675,7 @@ namespace RemoteplayUI
                         // This lookup sits inside the region, but its result is checked after the
                         // block closes. It is still the same variable, so the check applies to
                         // this name.
-                        dlpProcAdr = (Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_12c + 0x1));
+                        dlpProcAdr = Kernel32Methods.GetProcAddress(dll_rp_hook_dll, MagicValue.M_11d + MagicValue.M_12c + 0x1);
                     }
 
                     if (dlpProcAdr == IntPtr.Zero)
@@ -689,7 +688,7 @@ namespace RemoteplayUI
                 #endregion
             }
 
-            return (dll_rp_hook_dll != IntPtr.Zero);
+            return dll_rp_hook_dll != IntPtr.Zero;
         }
 
         /// <summary>
@@ -733,7 +732,7 @@ namespace RemoteplayUI
             // loads that pass no search flags. It must run before any library is loaded by name
             // for the limit to cover that load. The return values here are stored but never
             // checked.
-            bool defaultDirectoriesSet = Kernel32Methods.SetDefaultDllDirectories((uint)Kernel32Methods.LOAD_LIBRARY_SEARCH_SYSTEM32);
+            bool defaultDirectoriesSet = Kernel32Methods.SetDefaultDllDirectories(Kernel32Methods.LOAD_LIBRARY_SEARCH_SYSTEM32);
 
             // This must come after both search-order calls. Otherwise the preloaded modules could
             // be resolved from the default search path.

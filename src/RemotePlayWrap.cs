@@ -311,9 +311,9 @@ namespace RemoteplayUI
         }
 
         // ビデオFPS送信
-        public static int SetVideoFPS(int speed)
+        public static int SetVideoFPS(int fps)
         {
-            return RemotePlayCtlMethods.setvideofpsPtr(speed);
+            return RemotePlayCtlMethods.setvideofpsPtr(fps);
         }
 
         //! DualShock4
@@ -350,9 +350,9 @@ namespace RemoteplayUI
         }
 
         // DualShockの利用状況取得
-        public static int GetPadBattery(out int flag, out int level, out int percent)
+        public static int GetPadBattery(out int chargeState, out int level, out int percent)
         {
-            return RemotePlayCtlMethods.getpadbatPtr(out flag, out level, out percent);
+            return RemotePlayCtlMethods.getpadbatPtr(out chargeState, out level, out percent);
         }
 
         // NPID、オンラインIDの取得
@@ -420,9 +420,9 @@ namespace RemoteplayUI
 
 
         //! フレームレート取得
-        public static int GetFrameRate(out double d)
+        public static int GetFrameRate(out double frameRate)
         {
-            return RemotePlayCtlMethods.getfpsPtr(out d);
+            return RemotePlayCtlMethods.getfpsPtr(out frameRate);
         }
 
         // FPS用DON'T TOUCH
@@ -434,9 +434,9 @@ namespace RemoteplayUI
         {
             return RemotePlayCtlMethods.setbwspeedPtr(value);
         }
-        public static int SetVideoFps(int speed, ref int result)
+        public static int SetVideoFps(int fps, ref int result)
         {
-            return RemotePlayCtlMethods.setvideofpsPtr(speed);
+            return RemotePlayCtlMethods.setvideofpsPtr(fps);
         }
 
         //NATタイプ取得
