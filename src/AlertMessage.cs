@@ -66,10 +66,10 @@ namespace RemoteplayUI
         internal const uint WM_KEYDOWN = 0x0100;
         internal const uint WM_KEYUP = 0x0101;
         internal const uint WM_CHAR = 0x0102;
-        internal const uint WM_ALERT_UPDATE = 0x0172;
-        internal const uint ALERT_STATE_IDLE = 0;
-        internal const uint ALERT_STATE_SHOWING = 1;
-        internal const uint ALERT_STATE_CLOSING = 2;
+        internal const uint STM_SETIMAGE = 0x0172;
+        internal const uint IMAGE_BITMAP = 0;
+        internal const uint IMAGE_ICON = 1;
+        internal const uint IMAGE_CURSOR = 2;
 
         public const byte AC_SRC_OVER = 0x00;
         public const byte AC_SRC_ALPHA = 0x01;
@@ -161,7 +161,7 @@ namespace RemoteplayUI
         {
             if (this.InvokeRequired)
             {
-                Delegate _taskDelegate = (DelegateAlwaysInOPNutton)DrawAlertMessageBitmap;
+                Delegate _taskDelegate = (DrawAlertMessageBitmapDelegate)DrawAlertMessageBitmap;
                 object[] _objects = {
                     _MSBitmap
                 };
@@ -172,7 +172,7 @@ namespace RemoteplayUI
                 SetBitmap(_MSBitmap);
             }
         }
-        private delegate void DelegateAlwaysInOPNutton(Bitmap _MS);//デリゲート
+        private delegate void DrawAlertMessageBitmapDelegate(Bitmap bitmap);//デリゲート
 
 
         /// <summary>
@@ -197,7 +197,7 @@ namespace RemoteplayUI
                 BLENDFUNCTION blend = new BLENDFUNCTION();
                 blend.BlendOp = AC_SRC_OVER;
                 blend.BlendFlags = 0;
-                blend.SourceConstantAlpha = (byte)(255);
+                blend.SourceConstantAlpha = 255;
                 blend.AlphaFormat = AC_SRC_ALPHA;
 
                 this.Size = new Size(m_Bitmap.Width, m_Bitmap.Height);
@@ -289,13 +289,13 @@ namespace RemoteplayUI
 
         private void DisplayAlert(AlertIconType iconType)
         {
-            bool wasParentEnabled = false;
+            bool wasParentActive = false;
             string BallonMessageText = null;
 
             // Showing this popup can take focus. Record whether the streaming form was active so
             // it can be reactivated afterwards.
             if (Form.ActiveForm == parentForm)
-                wasParentEnabled = true;
+                wasParentActive = true;
             this.Visible = true;
 
 
@@ -394,7 +394,7 @@ namespace RemoteplayUI
             referenceFont.Dispose();
             BallonMessageFont.Dispose();
 
-            if (wasParentEnabled)
+            if (wasParentActive)
             {
                 parentForm.Activate();
             }
@@ -463,7 +463,7 @@ namespace RemoteplayUI
             }
             _BallonTextStringFormat.LineAlignment = StringAlignment.Center;
 
-            RectangleF BallonTextRect = new RectangleF((int)(BallonCornerWidth * _DpiScaleFactor), BallonMessageTextMarginY, (int)(centerWidth + 1), _MessageWindowBitMap.Height);
+            RectangleF BallonTextRect = new RectangleF((int)(BallonCornerWidth * _DpiScaleFactor), BallonMessageTextMarginY, centerWidth + 1, _MessageWindowBitMap.Height);
             SolidBrush BrushWhite = new SolidBrush(Color.FromArgb(255, 255, 255, 255));
 
             Temp2MessageGraphics.DrawString(captionText, captionFont, BrushWhite, BallonTextRect, _BallonTextStringFormat);

@@ -79,7 +79,7 @@ namespace RemoteplayUI
         private Bitmap bitmapSpeakerFullVolumeTab = null;
         private float screenMagnificationValue;
 
-        private bool isVolumeMuted = false;
+        private bool isVolumeButtonPressed = false;
         private static Thread thrSoundVolume = null;
         private static ThreadState thrSoundVolumeState;
         private static System.Diagnostics.Stopwatch sw_delta_time = null;
@@ -240,7 +240,7 @@ namespace RemoteplayUI
 
             Graphics g = CreateGraphics();
             float dpiX = g.DpiX;
-            screenMagnificationValue = dpiX / 96;
+            screenMagnificationValue = dpiX / Constant.FormDefaultDpi;
             g.Dispose();
 
             Setting = new SettingValue();
@@ -260,16 +260,16 @@ namespace RemoteplayUI
             sw_delta_time = new System.Diagnostics.Stopwatch();
 
             imgSpeakerFullVolumeInactive = Resources.cen;
-            // ScaleImage multiplies alpha, not size, so each "Active" icon is the same picture
-            // drawn at half opacity.
-            imgSpeakerFullVolumeActive = ScaleImage(0.5f, Resources.cen);
+            // ScaleAlpha halves the alpha, so each "Active" icon is the same picture drawn at half
+            // opacity.
+            imgSpeakerFullVolumeActive = ScaleAlpha(0.5f, Resources.cen);
             imgSpeakerHighVolumeInactive = Resources.ceo;
-            imgSpeakerHighVolumeActive = ScaleImage(0.5f, Resources.ceo);
+            imgSpeakerHighVolumeActive = ScaleAlpha(0.5f, Resources.ceo);
             imgSpeakerLowVolumeInactive = Resources.cep;
-            imgSpeakerLowVolumeActive = ScaleImage(0.5f, Resources.cep);
+            imgSpeakerLowVolumeActive = ScaleAlpha(0.5f, Resources.cep);
             imgSpeakerZeroVolumeInactive = Resources.ceq;
-            imgSpeakerZeroVolumeActive = ScaleImage(0.5f, Resources.ceq);
-            isVolumeMuted = false;
+            imgSpeakerZeroVolumeActive = ScaleAlpha(0.5f, Resources.ceq);
+            isVolumeButtonPressed = false;
             Visible = false;
         }
 
@@ -285,7 +285,7 @@ namespace RemoteplayUI
 
                 // WS_EX_LAYERED: Windowsを透過ウィンドウする
                 // WS_EX_TOOLWINDOW:  タスクバーに表示しない特殊なウィンドウにする
-                param.ExStyle |= 0x00080000 | 0x80;
+                param.ExStyle |= (int)WS_EX_LAYERED | 0x80;
                 // WS_MINIMIZEBOX:  最小化ボタンを付ける
                 param.Style |= 0x00020000;
                 return param;
@@ -326,19 +326,18 @@ namespace RemoteplayUI
         private void FadeSoundVolume()
         {
 
-            long ltdt;
-            ltdt = sw_delta_time.ElapsedMilliseconds;
+            long elapsedMs;
+            elapsedMs = sw_delta_time.ElapsedMilliseconds;
 
-            float dt = ltdt / (float)volume_update_duration;
-            float tdt = 1.0f;
+            float dt = elapsedMs / (float)volume_update_duration;
             float f;
-            if (dt > tdt)
+            if (dt > 1.0f)
             {
                 f = 0.0f;
             }
             else
             {
-                f = 1.0f - ((ltdt / (float)volume_update_duration));
+                f = 1.0f - (elapsedMs / (float)volume_update_duration);
             }
 
             if (isFading == true)
@@ -348,7 +347,7 @@ namespace RemoteplayUI
 
             // The overlay hides once the full duration has passed, and clearing isFading ends the
             // worker's inner loop.
-            if (ltdt >= volume_update_duration)
+            if (elapsedMs >= volume_update_duration)
             {
                 Visible = false;
 
@@ -370,9 +369,7 @@ namespace RemoteplayUI
                 }
 
 
-                bool vvf;
-                vvf = isFading;
-                if (vvf == true)
+                if (isFading == true)
                 {
                     // The stopwatch restarts each time a fade begins, so every fade runs the full
                     // 500 ms from full opacity.
@@ -387,8 +384,7 @@ namespace RemoteplayUI
                         }
                         catch (ObjectDisposedException) { }
 
-                        int _ms = 1;
-                        Thread.Sleep(_ms);
+                        Thread.Sleep(1);
                     }
 
                     // After a fade, a level the user changed is saved. A level of 0 is stored only
@@ -489,32 +485,32 @@ namespace RemoteplayUI
                 return;
             }
 
-            float _volume;
-            _volume = pos_y - top_y;
+            float _pointer_y;
+            _pointer_y = pos_y - top_y;
 
             isActive = true;
 
-            float _volume_iter;
-            _volume_iter = _volume - _track_y * screenMagnificationValue;
+            float _track_offset_y;
+            _track_offset_y = _pointer_y - _track_y * screenMagnificationValue;
 
-            int _pos;
+            int _level;
 
             // The int cast truncates toward zero. The clamps below keep the result in range when
             // the pointer is dragged above or below the track.
-            _pos = 80 - (int)((_volume_iter / (_thumb_y * screenMagnificationValue)) * 80);
-            if (_pos > 80)
+            _level = 80 - (int)((_track_offset_y / (_thumb_y * screenMagnificationValue)) * 80);
+            if (_level > 80)
             {
-                _pos = 80;
+                _level = 80;
             }
-            if (_pos < 0)
+            if (_level < 0)
             {
-                _pos = 0;
+                _level = 0;
             }
 
             // The level is drawn, stored, and then sent to the app's audio output, in that order,
             // on every move.
-            VolumeValue(_pos);
-            SoundVolumeValue = _pos;
+            VolumeValue(_level);
+            SoundVolumeValue = _level;
 
             RemotePlayCtlMethods.setVolumeForAppSpeakerPtr(SoundVolumeValue);
         }
@@ -526,13 +522,13 @@ namespace RemoteplayUI
         /// </summary>
         public void VolumeButtonPressed()
         {
-            isVolumeMuted = true;
+            isVolumeButtonPressed = true;
             FadeValue(1.0f);
         }
 
         public void VolumeButtonPressedUp()
         {
-            isVolumeMuted = false;
+            isVolumeButtonPressed = false;
 
             // Release toggles mute. Muting sets the level to 0 without overwriting the saved
             // level, and unmuting restores that saved level.
@@ -583,10 +579,10 @@ namespace RemoteplayUI
 
         /// <summary>
         /// Redraws the slider at full opacity for a level from 0 to 80. The offset from the top of
-        /// the track is 84/80 * (80 - iter) * scale, so iter 80 gives 0 (a full bar) and iter 40
-        /// gives 42 px.
+        /// the track is 84/80 * (80 - level) * scale, so level 80 gives 0 (a full bar) and level
+        /// 40 gives 42 px.
         /// </summary>
-        private void VolumeValue(int iter)
+        private void VolumeValue(int level)
         {
             int _display_w;
             _display_w = (int)(_wndw * screenMagnificationValue);
@@ -595,13 +591,12 @@ namespace RemoteplayUI
             _display_h = (int)(_wndh * screenMagnificationValue);
 
 
-            UpdateTab(iter);
+            UpdateTab(level);
 
             if (bitmapSpeakerFullVolumeValue != null)
             {
                 bitmapSpeakerFullVolumeValue.Dispose();
             }
-            ;
             bitmapSpeakerFullVolumeValue = new Bitmap(_display_w, _display_h);
 
 
@@ -613,21 +608,21 @@ namespace RemoteplayUI
             SolidBrush sb = new SolidBrush(Color.FromArgb(255, 201, 201, 201));
 
             // At level 0 no fill or thumb is drawn, so only the empty track and the icon show.
-            if (iter > 0)
+            if (level > 0)
             {
-                float volume;
-                volume = (_thumb_y / 80.0f) * (80 - iter) * screenMagnificationValue;
+                float thumbOffset;
+                thumbOffset = (_thumb_y / 80.0f) * (80 - level) * screenMagnificationValue;
 
                 RectangleF rectvol;
                 // The fill runs from the thumb offset down to one pixel above the end of the 84-px
                 // track.
-                rectvol = new RectangleF(_display_area_offset_x * screenMagnificationValue, (_track_y * screenMagnificationValue) + volume, volume_bar_width * screenMagnificationValue, (_thumb_y * screenMagnificationValue) - (1 * screenMagnificationValue) - volume);
+                rectvol = new RectangleF(_display_area_offset_x * screenMagnificationValue, (_track_y * screenMagnificationValue) + thumbOffset, volume_bar_width * screenMagnificationValue, (_thumb_y * screenMagnificationValue) - (1 * screenMagnificationValue) - thumbOffset);
                 g.FillRectangle(sb, rectvol);
 
 
                 Image imgVolumeBarLeft;
                 imgVolumeBarLeft = Resources.cef;
-                PointF[] _imgVolumeBarLeftPos = { new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y) * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, (_track_y) * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y + volume_bar_margin + volume_bar_height) * screenMagnificationValue) };
+                PointF[] _imgVolumeBarLeftPos = { new PointF(_display_area_offset_x * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y + volume_bar_margin + volume_bar_height) * screenMagnificationValue) };
                 RectangleF _imgVolumeBarLeftCrop = new RectangleF(0, 0, imgVolumeBarLeft.Width, imgVolumeBarLeft.Height);
                 g.DrawImage(imgVolumeBarLeft, _imgVolumeBarLeftPos, _imgVolumeBarLeftCrop, GraphicsUnit.Pixel);
 
@@ -635,7 +630,7 @@ namespace RemoteplayUI
                 imgThumbNormal = Resources.cfn;
                 // The thumb is 6 px wider than the bar on each side and centred vertically on the
                 // fill's top edge.
-                PointF[] _imgThumbNormalPos = { new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + volume), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width + 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + volume), new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y + (volume_bar_height / 2)) * screenMagnificationValue) + volume) };
+                PointF[] _imgThumbNormalPos = { new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width + 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset), new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y + (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset) };
                 RectangleF _imgThumbNormalCrop = new RectangleF(0, 0, imgThumbNormal.Width, imgThumbNormal.Height);
                 g.DrawImage(imgThumbNormal, _imgThumbNormalPos, _imgThumbNormalCrop, GraphicsUnit.Pixel);
 
@@ -679,22 +674,18 @@ namespace RemoteplayUI
             {
                 bitmapSpeakerFullVolumeBack.Dispose();
             }
-            ;
 
 
             bitmapSpeakerFullVolumeBack = new Bitmap(_display_w, _display_h);
 
             //describe ColorMatrix 
             ColorMatrix cm = new ColorMatrix();
-            // ColorMatrix is a reference type, so cm_local and cm are the same object and these
-            // edits reach the attributes set below.
-            ColorMatrix cm_local = cm;
-            cm_local.Matrix00 = 1.0f;
-            cm_local.Matrix11 = 1.0f;
-            cm_local.Matrix22 = 1.0f;
+            cm.Matrix00 = 1.0f;
+            cm.Matrix11 = 1.0f;
+            cm.Matrix22 = 1.0f;
             // Only the alpha row is scaled, so colours stay the same while opacity follows fade.
-            cm_local.Matrix33 = fade;
-            cm_local.Matrix44 = 1.0f;
+            cm.Matrix33 = fade;
+            cm.Matrix44 = 1.0f;
 
             //set ImageAttributes 
             ImageAttributes ia = new ImageAttributes();
@@ -706,7 +697,6 @@ namespace RemoteplayUI
                 bitmapSpeakerFullVolumeFore.Dispose();
 
             }
-            ;
             bitmapSpeakerFullVolumeFore = new Bitmap(_display_w, _display_h);
 
             Graphics wndSpkFadeGraphics;
@@ -720,7 +710,7 @@ namespace RemoteplayUI
 
             Image imgVolumeInactive;
             imgVolumeInactive = Resources.cdm;
-            PointF[] _imgVolumeInactivePos = { new PointF((_display_area_offset_x * screenMagnificationValue), _track_y * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, ((_display_area_offset_x + volume_bar_margin + volume_bar_height) - 1) * screenMagnificationValue) };
+            PointF[] _imgVolumeInactivePos = { new PointF(_display_area_offset_x * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, ((_display_area_offset_x + volume_bar_margin + volume_bar_height) - 1) * screenMagnificationValue) };
             RectangleF _imgVolumeInactiveCrop = new RectangleF(0, 0, imgVolumeInactive.Width, imgVolumeInactive.Height);
             wndSpkFadeGraphics.DrawImage(imgVolumeInactive, _imgVolumeInactivePos, _imgVolumeInactiveCrop, GraphicsUnit.Pixel, ia);
 
@@ -743,7 +733,6 @@ namespace RemoteplayUI
                 bitmapSpeakerFullVolumeValue.Dispose();
 
             }
-            ;
 
             bitmapSpeakerFullVolumeValue = new Bitmap(_display_w, _display_h);
             Graphics wndSpkFadeVolGraphics;
@@ -754,17 +743,17 @@ namespace RemoteplayUI
 
             if (SoundVolumeValue > 0)
             {
-                float volume;
-                volume = (_thumb_y / 80.0f) * (80 - SoundVolumeValue) * screenMagnificationValue;
+                float thumbOffset;
+                thumbOffset = (_thumb_y / 80.0f) * (80 - SoundVolumeValue) * screenMagnificationValue;
 
                 RectangleF fade_rect_vol;
-                fade_rect_vol = new RectangleF(_display_area_offset_x * screenMagnificationValue, (_track_y * screenMagnificationValue) + volume, volume_bar_width * screenMagnificationValue, (_thumb_y * screenMagnificationValue) - (1 * screenMagnificationValue) - volume);
+                fade_rect_vol = new RectangleF(_display_area_offset_x * screenMagnificationValue, (_track_y * screenMagnificationValue) + thumbOffset, volume_bar_width * screenMagnificationValue, (_thumb_y * screenMagnificationValue) - (1 * screenMagnificationValue) - thumbOffset);
                 wndSpkFadeVolGraphics.FillRectangle(sb, fade_rect_vol);
 
 
                 Image imgVolumeActive;
                 imgVolumeActive = Resources.cef;
-                PointF[] _imgVolumeActivePos = { new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y) * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, (_track_y) * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y + volume_bar_margin + volume_bar_height) * screenMagnificationValue) };
+                PointF[] _imgVolumeActivePos = { new PointF(_display_area_offset_x * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width) * screenMagnificationValue, _track_y * screenMagnificationValue), new PointF(_display_area_offset_x * screenMagnificationValue, (_track_y + volume_bar_margin + volume_bar_height) * screenMagnificationValue) };
                 RectangleF _imgVolumeActiveCrop = new RectangleF(0, 0, imgVolumeActive.Width, imgVolumeActive.Height);
                 wndSpkFadeVolGraphics.DrawImage(imgVolumeActive, _imgVolumeActivePos, _imgVolumeActiveCrop, GraphicsUnit.Pixel, ia);
 
@@ -772,7 +761,7 @@ namespace RemoteplayUI
 
                 Image imgThumbActive;
                 imgThumbActive = Resources.cfn;
-                PointF[] _imgThumbActivePos = { new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + volume), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width + 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + volume), new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y + (volume_bar_height / 2)) * screenMagnificationValue) + volume) };
+                PointF[] _imgThumbActivePos = { new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset), new PointF((_display_area_offset_x + volume_bar_margin + volume_bar_width + 6) * screenMagnificationValue, ((_track_y - (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset), new PointF((_display_area_offset_x - 6) * screenMagnificationValue, ((_track_y + (volume_bar_height / 2)) * screenMagnificationValue) + thumbOffset) };
                 RectangleF _imgThumbActiveCrop = new RectangleF(0, 0, imgThumbActive.Width, imgThumbActive.Height);
                 wndSpkFadeVolGraphics.DrawImage(imgThumbActive, _imgThumbActivePos, _imgThumbActiveCrop, GraphicsUnit.Pixel, ia);
 
@@ -797,8 +786,8 @@ namespace RemoteplayUI
 
 
         /// <summary>
-        /// Picks the speaker icon by level: 0, 1 to 50, 51 to 80, or above 80. isVolumeMuted picks
-        /// the half-opacity set.
+        /// Picks the speaker icon by level: 0, 1 to 50, 51 to 80, or above 80.
+        /// isVolumeButtonPressed picks the half-opacity set.
         /// </summary>
         private void UpdateTab(int value)
         {
@@ -814,7 +803,6 @@ namespace RemoteplayUI
             {
                 bitmapSpeakerFullVolumeTab.Dispose();
             }
-            ;
 
             bitmapSpeakerFullVolumeTab = new Bitmap(_display_w, _display_h);
             Graphics wndSpkImgUpdateTabGraphics;
@@ -824,7 +812,7 @@ namespace RemoteplayUI
             imgVolumeBarSetting = imgSpeakerFullVolumeInactive;
             if (value == 0)
             {
-                if (isVolumeMuted == true)
+                if (isVolumeButtonPressed == true)
                 {
                     imgVolumeBarSetting = imgSpeakerZeroVolumeActive;
                 }
@@ -835,7 +823,7 @@ namespace RemoteplayUI
             }
             else if (value <= 50)
             {
-                if (isVolumeMuted == true)
+                if (isVolumeButtonPressed == true)
                 {
                     imgVolumeBarSetting = imgSpeakerLowVolumeActive;
                 }
@@ -846,7 +834,7 @@ namespace RemoteplayUI
             }
             else if (value <= 80)
             {
-                if (isVolumeMuted == true)
+                if (isVolumeButtonPressed == true)
                 {
                     imgVolumeBarSetting = imgSpeakerHighVolumeActive;
                 }
@@ -857,7 +845,7 @@ namespace RemoteplayUI
             }
             else
             {
-                if (isVolumeMuted == true)
+                if (isVolumeButtonPressed == true)
                 {
                     imgVolumeBarSetting = imgSpeakerFullVolumeActive;
                 }
@@ -875,10 +863,10 @@ namespace RemoteplayUI
 
 
         /// <summary>
-        /// "percent" multiplies only the alpha channel; the output keeps the source size. For
+        /// "alphaScale" multiplies only the alpha channel; the output keeps the source size. For
         /// example, 0.5 halves each pixel's opacity.
         /// </summary>
-        private Bitmap ScaleImage(float percent, Bitmap bmp)
+        private Bitmap ScaleAlpha(float alphaScale, Bitmap bmp)
         {
             Bitmap wndSpkImgScaleImage = new Bitmap(bmp.Width, bmp.Height);
 
@@ -889,7 +877,7 @@ namespace RemoteplayUI
                 new float[] {1, 0, 0, 0, 0},
                 new float[] {0, 1, 0, 0, 0},
                 new float[] {0, 0, 1, 0, 0},
-                new float[] {0, 0, 0, percent, 0},
+                new float[] {0, 0, 0, alphaScale, 0},
                 new float[] {0, 0, 0, 0, 1}
             };
 
@@ -904,12 +892,10 @@ namespace RemoteplayUI
                 ColorAdjustType.Bitmap);
 
             int w;
-            w = (wndSpkImgScaleImage.Width);
+            w = wndSpkImgScaleImage.Width;
 
             int h;
-            int hl;
-            hl = (wndSpkImgScaleImage.Height);
-            h = hl;
+            h = wndSpkImgScaleImage.Height;
 
             g.DrawImage(bmp,
                 new Rectangle(0, 0, w, h),

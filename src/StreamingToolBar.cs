@@ -59,7 +59,7 @@ namespace RemoteplayUI
         internal const uint WM_KEYDOWN       = 0x0100;
         internal const uint WM_KEYUP         = 0x0101;
         internal const uint WM_CHAR          = 0x0102;
-        internal const uint WM_TOOLBAR_NOTIFY = 0x0172;
+        internal const uint STM_SETIMAGE     = 0x0172;
 
         // nCmdShow
         // ShowWindow() Commands
@@ -352,7 +352,7 @@ namespace RemoteplayUI
         private bool isFullScreenModeImageOn = false;
         private bool isFullScreenButtonPressedImageOn = false;
         private bool isBatteryConnectedOn = false;
-        private int iBatteryNTSOValue = 0;
+        private int batteryTipNumberOn = 0;
         private MIC_IN_SWITCH_STATE micInSwitchOn = MIC_IN_SWITCH_STATE.MIC_IN_SWITCH_OFF;
         private bool isMicInButtonPressedImageOn = false;
         private bool isProhibitModeImageOn = false;
@@ -391,7 +391,7 @@ namespace RemoteplayUI
                 blend = new BLENDFUNCTION();
                 blend.BlendOp = AC_SRC_OVER;
                 blend.BlendFlags = 0;
-                blend.SourceConstantAlpha = (byte)255;
+                blend.SourceConstantAlpha = 255;
                 // AC_SRC_ALPHA blends with each pixel's own alpha. SourceConstantAlpha 255 leaves
                 // that alpha unchanged for the whole window.
                 blend.AlphaFormat = AC_SRC_ALPHA;
@@ -730,7 +730,7 @@ namespace RemoteplayUI
             {
                 // The mic volume is registered only while the toolbar is shown. The hide finish in
                 // threadExecForm unregisters it.
-                int ret = RemotePlayCtlMethods.regmicvolPtr(); // get mic volume
+                RemotePlayCtlMethods.regmicvolPtr(); // get mic volume
             }
 
             formRepaintTimerFlag = true;
@@ -1053,10 +1053,9 @@ namespace RemoteplayUI
             // Playstation button
             if (isProhibitMode == false)
             {
-                Size sizebuff = ClientSize;
                 // The PS button is centred horizontally. Share is placed buttonGap to its left,
                 // and the RP button buttonGap to its right.
-                int playstationX = (sizebuff.Width - playstationBarWidth) / 2;
+                int playstationX = (ClientSize.Width - playstationBarWidth) / 2;
                 if (psPressed == true)
                 {
                     g.DrawImage(playStationImageEctdCover, playstationX, playstationY, playstationBarWidth, playstationBarHeight);
@@ -1070,13 +1069,13 @@ namespace RemoteplayUI
                 RemotePlayCtlMethods.getConnecttionTargetPtr(out connectionTarget);
                 // Share and the RP button use their active images only when
                 // getConnecttionTargetPtr reports a target greater than 0.
-                bool iStat = (connectionTarget > 0);
+                bool useActiveImages = connectionTarget > 0;
 
                 // Share button
                 int shareX = playstationX - buttonGap - buttonWidth;
                 if (sharePressed == true)
                 {
-                    if (iStat == true)
+                    if (useActiveImages == true)
                     {
                         g.DrawImage(shareImageActivePressEctdCover, shareX, buttonY, buttonWidth, buttonHeight);
                     }
@@ -1087,7 +1086,7 @@ namespace RemoteplayUI
                 }
                 else
                 {
-                    if (iStat == true)
+                    if (useActiveImages == true)
                     {
                         g.DrawImage(shareImageActive, shareX, buttonY, buttonWidth, buttonHeight);
                     }
@@ -1097,12 +1096,11 @@ namespace RemoteplayUI
                     }
                 }
 
-                Size sizebuff2 = ClientSize;
                 // RP Button
-                int rbX = (sizebuff2.Width + playstationBarWidth) / 2 + buttonGap;
+                int rbX = (ClientSize.Width + playstationBarWidth) / 2 + buttonGap;
                 if (optionPressed == true)
                 {
-                    if (iStat == true)
+                    if (useActiveImages == true)
                     {
                         g.DrawImage(rpButtonImageActivePressEctdCover, rbX, buttonY, buttonWidth, buttonHeight);
                     }
@@ -1113,7 +1111,7 @@ namespace RemoteplayUI
                 }
                 else
                 {
-                    if (iStat == true)
+                    if (useActiveImages == true)
                     {
                         g.DrawImage(rpButtonImageActive, rbX, buttonY, buttonWidth, buttonHeight);
                     }
@@ -1125,10 +1123,9 @@ namespace RemoteplayUI
             }
 
             // Fullscreen Button
-            Size sizebuff5 = ClientSize;
             // The right-hand icons are measured from the right edge. At 96 DPI: fullscreen is at
             // width-96, mic at width-136, and sound at width-192.
-            int fullScButtonX = sizebuff5.Width - fullScButtonWidth - fullScButtonMargin;
+            int fullScButtonX = ClientSize.Width - fullScButtonWidth - fullScButtonMargin;
             if (isFullScreenMode == true)
             {
                 if (isFullScreenButtonPressed == true)
@@ -1153,8 +1150,7 @@ namespace RemoteplayUI
             }
 
             // Mic button
-            Size sizebuff6 = ClientSize;
-            int micButtonX = sizebuff6.Width - micWidth - micMargin;
+            int micButtonX = ClientSize.Width - micWidth - micMargin;
             switch (micInSwitch)
             {
                 case MIC_IN_SWITCH_STATE.MIC_IN_SWITCH_OFF:
@@ -1238,8 +1234,7 @@ namespace RemoteplayUI
             // sound volume
             if (isProhibitMode == false)
             {
-                Size sizebuff7 = ClientSize;
-                int soundBmpX = sizebuff7.Width - soundWidth - soundMargin;
+                int soundBmpX = ClientSize.Width - soundWidth - soundMargin;
                 switch (volumeLevelPara)
                 {
                 case SOUND_VOLUME_STATE.MUTE:
@@ -1317,7 +1312,7 @@ namespace RemoteplayUI
                 isFullScreenModeImageOn != isFullScreenMode ||
                 isFullScreenButtonPressedImageOn != isFullScreenButtonPressed ||
                 isBatteryConnectedOn != batteryConnected ||
-                iBatteryNTSOValue != batteryTipNumberToBeDisplayed ||
+                batteryTipNumberOn != batteryTipNumberToBeDisplayed ||
                 micInSwitchOn != micInSwitch ||
                 isMicInButtonPressedImageOn != isMicInButtonPressed ||
                 isProhibitModeImageOn != isProhibitMode ||
@@ -1345,7 +1340,7 @@ namespace RemoteplayUI
             isFullScreenModeImageOn = isFullScreenMode;
             isFullScreenButtonPressedImageOn = isFullScreenButtonPressed;
             isBatteryConnectedOn = batteryConnected;
-            iBatteryNTSOValue = batteryTipNumberToBeDisplayed;
+            batteryTipNumberOn = batteryTipNumberToBeDisplayed;
             micInSwitchOn = micInSwitch;
             isMicInButtonPressedImageOn = isMicInButtonPressed;
             isProhibitModeImageOn = isProhibitMode;
