@@ -17,14 +17,12 @@ namespace RemoteplayUI {
 			this.InitializeComponent();
 
 			Graphics g = this.CreateGraphics();
-			// Scale relative to 96 DPI, e.g. 144 DPI gives 1.5; only the horizontal factor is kept
-			// and used for both axes.
-			float dpiXScale = g.DpiX / 96;
-			float dpiYScale = g.DpiY / 96;
-			viewScale  = dpiXScale;
+			// Scale relative to 96 DPI, e.g. 144 DPI gives 1.5; the horizontal factor is used for
+			// both axes.
+			viewScale = g.DpiX / Constant.FormDefaultDpi;
 			g.Dispose();
 
-                        Font font = new Font(Constant.source_han_sans__normal_, ((96 / 8) * 1f));
+                        Font font = new Font(Constant.SourceHanSansNormal, 96 / 8);
                         // The button font is given in pixels, so it must be scaled by hand: 12 px
                         // at 96 DPI becomes 18 px at 144 DPI.
                         Font scaledFont = new Font(font.Name, viewScale * (96 / 8), font.Style, GraphicsUnit.Pixel);
@@ -48,7 +46,7 @@ namespace RemoteplayUI {
 			this.Update();
 
 			// Cancel
-			this.buttonCancel.ForeColor = Color.FromArgb((int)(0), (int)(0), (int)(0));
+			this.buttonCancel.ForeColor = Color.FromArgb(0, 0, 0);
 			this.buttonCancel.BackColor = Color.FromArgb(46, 46, 46);
 			this.buttonCancel.Font = scaledFont;
 			this.buttonCancel.Text =  RpUIres._Z1002_3;
@@ -59,7 +57,7 @@ namespace RemoteplayUI {
 			this.buttonCancel.Update();
 
 			// Close
-			this.buttonClose.ForeColor = Color.FromArgb((int)(0), (int)(0), (int)(0));
+			this.buttonClose.ForeColor = Color.FromArgb(0, 0, 0);
 			this.buttonClose.BackColor = Color.FromArgb(46, 46, 46);
 			this.buttonClose.Font = scaledFont;
 			this.buttonClose.Text =  RpUIres._Z4049_3;
@@ -110,7 +108,7 @@ namespace RemoteplayUI {
 			this.elementHost.Height = newHeight;
 			// Shrinks the form by the same amount as the host so the bottom-anchored buttons move
 			// up with the content.
-			this.Height -= (oldHeight - this.elementHost.Height);
+			this.Height -= oldHeight - this.elementHost.Height;
 
 			Opacity = 1.0f;
 

@@ -21,7 +21,7 @@ internal static class Constant
     /// <summary>
     /// The font family of the close dialog's buttons.
     /// </summary>
-    public const string source_han_sans__normal_ = "Source Han Sans Normal";
+    public const string SourceHanSansNormal = "Source Han Sans Normal";
 }
 
 internal static class BinaryConst

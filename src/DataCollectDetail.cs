@@ -26,7 +26,7 @@ namespace RemoteplayUI
             InitializeComponent();
 
             // RTLかどうかのチェック
-            bool isRightToLeft = CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft ? true : false;
+            bool isRightToLeft = CultureInfo.CurrentUICulture.TextInfo.IsRightToLeft;
             this.RightToLeft = isRightToLeft ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
 
             this.BackColor = Color.FromArgb(46, 46, 46);
@@ -37,20 +37,15 @@ namespace RemoteplayUI
             float dpi_x = g.DpiX;
             float dpi_y = g.DpiY;
 
-            float base_resolution_x = 96.0f;
             float base_resolution_y = 96.0f;
-            float x = base_resolution_x / dpi_x;
             float y = base_resolution_y / dpi_y;
 
-            m_dpi_rate = dpi_x / 96.0f;
+            m_dpi_rate = dpi_x / Constant.FormDefaultDpi;
             g.Dispose();
 
             Font f = new Font("Segoe UI", 12.0f);
-            Font buttonFont = new Font(f.Name, 12.0f * m_dpi_rate, f.Style, GraphicsUnit.Pixel);
+            Font textFont = new Font(f.Name, 12.0f * m_dpi_rate, f.Style, GraphicsUnit.Pixel);
             f.Dispose();
-
-            int ws_sizable = this.Size.Height - this.ClientSize.Height;
-            int hs_sizable = this.Size.Width - this.ClientSize.Width;
 
             m_rich_text_box.Text = RpUIres.byl + "\r\n" + RpUIres.bym + "\r\n" + RpUIres.byn;
 
@@ -59,26 +54,24 @@ namespace RemoteplayUI
             fmt2.cbSize = (uint)Marshal.SizeOf(typeof(PARAFORMAT2));
             fmt2.dwMask = PFM_LINESPACING;
             // Rule 5 means dyLineSpacing / 20 lines, so 25 gives 1.25 lines.
-            fmt2.bLineSpacingRule = (byte)0x5; // レイアウトの設定のみではRTLにした時にズレてしまうので直接設定
+            fmt2.bLineSpacingRule = 0x5; // レイアウトの設定のみではRTLにした時にズレてしまうので直接設定
             // y is 96/dpi and the rate is dpi/96, so they cancel: the value is 25 at every DPI.
             fmt2.dyLineSpacing = (int)(y * 25.1f * m_dpi_rate);
 
-            int tmp = m_rich_text_box.SelectionStart;
-            int len = m_rich_text_box.SelectionLength;
             // Selects everything so the font, colours and paragraph format apply to the whole
             // text.
             m_rich_text_box.SelectAll();
-            m_rich_text_box.SelectionFont = buttonFont;
+            m_rich_text_box.SelectionFont = textFont;
             m_rich_text_box.ForeColor = SystemColors.Control;
             m_rich_text_box.BackColor = Color.FromArgb(8, 8, 8);
             m_rich_text_box.SelectionBackColor = Color.FromArgb(8, 8, 8);
             SendMessage(m_rich_text_box.Handle, EM_SETPARAFORMAT, IntPtr.Zero, ref fmt2);
             // Collapses the selection so no text appears highlighted when the form opens.
             m_rich_text_box.SelectionLength = 0;
-            buttonFont.Dispose();
+            textFont.Dispose();
         }
         [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        static extern int SendMessage(IntPtr hWnd, int msg, IntPtr wideParam, ref PARAFORMAT2 longParam);
+        static extern int SendMessage(IntPtr hWnd, int msg, IntPtr wParam, ref PARAFORMAT2 lParam);
 
         /// <summary>
         /// The field order and sizes must match the Win32 PARAFORMAT2 layout, because the struct is

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Windows;
 using System.Windows.Controls;
+using RemotePlayCommon.android_communication;
 
 namespace RemoteplayUI
 {
@@ -30,14 +31,8 @@ namespace RemoteplayUI
             m_setting = new SettingValue();
             Graphics g = this.CreateGraphics();
             float dpi_x = g.DpiX;
-            float dpi_y = g.DpiY;
 
-            float base_resolution_x = 96.0f;
-            float base_resolution_y = 96.0f;
-            float x = base_resolution_x / dpi_x;
-            float y = base_resolution_y / dpi_y;
-
-            m_dpi_rate = dpi_x / 96.0f;
+            m_dpi_rate = dpi_x / Constant.FormDefaultDpi;
             g.Dispose();
 
             this.BackColor = System.Drawing.Color.FromArgb(46, 46, 46);
@@ -65,9 +60,9 @@ namespace RemoteplayUI
             LocaleChecker.AdjustFontAndLayoutForWindowsForm(this);
             m_setting_index = m_setting.DataCollectionValue;
             // Any stored value other than 3, including an unset one, is shown as 4.
-            if (m_setting_index != 3)
+            if (m_setting_index != (int)DataCollectionEnum.VALUE_OFF)
             {
-                m_setting_index = 4;
+                m_setting_index = (int)DataCollectionEnum.VALUE_ON;
             }
             // Subscribed before SetRadioButtonValue, because checking a button raises the WPF
             // event and updates m_setting_index.

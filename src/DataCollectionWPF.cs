@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using RemotePlayCommon.android_communication;
 
 namespace RemoteplayUI
 {
@@ -41,10 +42,10 @@ namespace RemoteplayUI
         {
             switch (value)
             {
-                case 3:
+                case (int)DataCollectionEnum.VALUE_OFF:
                     LimitedData.IsChecked = true;
                     break;
-                case 4:
+                case (int)DataCollectionEnum.VALUE_ON:
                     FullData.IsChecked = true;
                     break;
                 default:
@@ -64,11 +65,11 @@ namespace RemoteplayUI
             args.result = DATA_COLLECTION_WPF_EVENT.RADIO_BUTTON_CHECKED;
             if (((System.Windows.Controls.RadioButton)sender).Name == "FullData")
             {
-                args.checked_index = 4;
+                args.checked_index = (int)DataCollectionEnum.VALUE_ON;
             }
             else
             {
-                args.checked_index = 3;
+                args.checked_index = (int)DataCollectionEnum.VALUE_OFF;
             }
             m_handler(this, args);
         }

@@ -39,16 +39,10 @@ namespace RemoteplayUI
 
             Graphics g = this.CreateGraphics();
             float dpi_x = g.DpiX;
-            float dpi_y = g.DpiY;
-
-            float base_resolution_x = 96.0f;
-            float base_resolution_y = 96.0f;
-            float x = base_resolution_x / dpi_x;
-            float y = base_resolution_y / dpi_y;
 
             // Only the horizontal DPI is used: at 144 DPI the rate is 1.5, and at 96 DPI it is
             // 1.0.
-            m_dpi_rate = dpi_x / 96.0f;
+            m_dpi_rate = dpi_x / Constant.FormDefaultDpi;
 
             g.Dispose();
 
@@ -160,7 +154,7 @@ namespace RemoteplayUI
         /// Runs on Load: focus goes to the right-hand button when it is visible, otherwise to the
         /// left-hand one.
         /// </summary>
-        private void showingState(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             if(m_okButton.Visible)
             {
@@ -239,7 +233,7 @@ namespace RemoteplayUI
             this.Margin = new System.Windows.Forms.Padding(0);
             this.Name = "HintDialog";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.showingState);
+            this.Load += new System.EventHandler(this.OnFormLoad);
             this.Shown += new System.EventHandler(this.OnFormShown);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,11 +23,9 @@ namespace RemoteplayUI
         {
             this.InitializeComponent();
             Graphics g = this.CreateGraphics();
-            float xdpi = g.DpiX;
-            float ydpi = g.DpiY;
             // Scale factor relative to 96 DPI; at 144 DPI this gives 1.5, so the 12 px font
             // becomes 18 px.
-            float adaptLayoutDpiScale = xdpi / 96;
+            float adaptLayoutDpiScale = g.DpiX / Constant.FormDefaultDpi;
             g.Dispose();
             this.timer = new System.Windows.Forms.Timer();
             this.timer.Interval = 80;
@@ -108,7 +106,7 @@ namespace RemoteplayUI
 
         private void InitializeComponent()
         {
-            ComponentResourceManager val = new ComponentResourceManager(typeof(WaitDialog));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(WaitDialog));
             this.buttonCancel = new Button();
             this.pGreenBar = new ProgressBar();
             this.messageLabel = new Label();
@@ -143,7 +141,7 @@ namespace RemoteplayUI
             this.Controls.Add(this.messageLabel);
             this.Controls.Add(this.pGreenBar);
             this.Controls.Add(this.buttonCancel);
-            this.Icon = ((Icon)(val.GetObject("$this.Icon")));
+            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
             this.Name = "WaitDialog";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "WaitDialog";
