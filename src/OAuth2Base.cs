@@ -672,8 +672,6 @@ namespace RemoteplayUI
 
         public int WakeupRemoteConsole(string strRoomId, string strData1, string strData2)
         {
-			int iStatusCode = 0;
-
             // URI
             string strUrl = $"{UserProfileBaseUrl}/api/v1/users/{OnlineId}/profile2/set";
 
@@ -717,7 +715,7 @@ namespace RemoteplayUI
 			srReadData.Close();
 
             // This always returns 0. HTTP errors surface as WebException to the caller.
-            return iStatusCode;
+            return 0;
         }
 
 		/// <summary>
@@ -1021,11 +1019,11 @@ namespace RemoteplayUI
 		{
 			string strUuid = "";
 
-			Windows.System.Profile.SystemIdentificationInfo t = Windows.System.Profile.SystemIdentification.GetSystemIdForPublisher();
+			Windows.System.Profile.SystemIdentificationInfo systemId = Windows.System.Profile.SystemIdentification.GetSystemIdForPublisher();
 			// When the source is None there is no publisher ID, and the uuid sent stays empty.
-			if (t.Source != Windows.System.Profile.SystemIdentificationSource.None)
+			if (systemId.Source != Windows.System.Profile.SystemIdentificationSource.None)
 			{
-				Guid uuid = Windows.Storage.Streams.DataReader.FromBuffer(t.Id).ReadGuid();
+				Guid uuid = Windows.Storage.Streams.DataReader.FromBuffer(systemId.Id).ReadGuid();
 				strUuid = uuid.ToString();
 			}
 

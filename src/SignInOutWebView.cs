@@ -48,11 +48,11 @@ namespace RemoteplayUI
 			float dpiX=graphics.DpiX;
 			// Scale factor from the design DPI; e.g. 144 DPI over a 96 default gives 1.5, so the
 			// minimum size grows by half.
-			float num=dpiX/Constant.FormDefaultDpi;
+			float dpiScale=dpiX/Constant.FormDefaultDpi;
 			graphics.Dispose();
 			this.MaximizeBox=false;
 			this.MinimizeBox=false;
-			this.Text=(RpUIres.SignInOutWebText);
+			this.Text=RpUIres.SignInOutWebText;
 			this.npInfo=new NpInfo();
 			this.oAuth2=new OAuth2Base();
 			this.Result=-1;
@@ -66,13 +66,13 @@ namespace RemoteplayUI
 			// Reads the urlmon session user agent into a buffer of UrlAgentSize characters; length
 			// receives the size urlmon reports.
 			SignInOutWebView.UrlMkGetSessionOption(UrlMonOptionUserAgent, stringBuilder, stringBuilder.Capacity, ref length, BinaryConst.Zero);
-			this.userAgent=(stringBuilder.ToString());
+			this.userAgent=stringBuilder.ToString();
 			// Started here but not awaited; callers must await WaitInitialize before SignIn or
 			// SignOut set Source.
 			this.initializeTask=this.InitializeAsync();
 			// Adds the non-client border (Size minus ClientSize) so the client area itself meets
 			// the scaled minimum.
-			this.MinimumSize=new System.Drawing.Size((int)(Constant.FormMinimumSize * num) + Size.Width - base.ClientSize.Width, (int)(Constant.FormMinimumSize * num) + Size.Height - base.ClientSize.Height);
+			this.MinimumSize=new System.Drawing.Size((int)(Constant.FormMinimumSize * dpiScale) + Size.Width - base.ClientSize.Width, (int)(Constant.FormMinimumSize * dpiScale) + Size.Height - base.ClientSize.Height);
 		}
 
 		public int Result
@@ -90,60 +90,60 @@ namespace RemoteplayUI
 		public void SignOut(string strClientId)
 		{
 			Dictionary<string, string> dictionary=new Dictionary<string, string>();
-			string str = "";
+			string query = "";
 			dictionary["client_id"] = strClientId;
 			dictionary["redirect_uri"] = RedirectUri;
 			// Each pair is prefixed with '&', so the configured URL is expected to already carry a
 			// query to append to; values are not URL-encoded.
-			foreach (string text in dictionary.Keys)
+			foreach (string key in dictionary.Keys)
 			{
-				str += string.Format("&{0}={1}", text, dictionary[text]);
+				query += string.Format("&{0}={1}", key, dictionary[key]);
 			}
-			string text2=this.npInfo.SignOutUrl + str;
+			string signOutUrl=this.npInfo.SignOutUrl + query;
 			// Starts as success; NavigateCompleted sets -1 on a failed load.
 			this.Result = BinaryConst.Zero;
-			this.WebView.Source=new Uri(text2, UriKind.Absolute);
+			this.WebView.Source=new Uri(signOutUrl, UriKind.Absolute);
 		}
 
 		public DialogResult SignIn(string strClientId)
 		{
 			Dictionary<string, string> dictionary=new Dictionary<string, string>();
-			string str="";
+			string query="";
 			// Both culture and region come from the UI culture name, so a neutral culture such as
 			// "en" makes RegionInfo throw.
 			CultureInfo cultureInfo = new CultureInfo(CultureInfo.CurrentUICulture.ToString());
 			RegionInfo regionInfo=new RegionInfo(CultureInfo.CurrentUICulture.ToString());
-			string value2 = "";
+			string requestLocale = "";
 			if (cultureInfo.TwoLetterISOLanguageName == "srp" || cultureInfo.TwoLetterISOLanguageName == "ja")
 			{
 				// Language "srp" and "ja" are both sent as Japanese with the user's region, e.g.
 				// "ja-JP".
-				value2 = "ja-" + regionInfo.TwoLetterISORegionName;
+				requestLocale = "ja-" + regionInfo.TwoLetterISORegionName;
 			}
 			else if (cultureInfo.TwoLetterISOLanguageName == "zh" && cultureInfo.Parent.Name == "zh-CN")
 			{
 				// Only cultures whose parent is zh-CN get the simplified-script tag; other Chinese
 				// cultures fall to the generic form.
-				value2 = "zh-hans-" + regionInfo.TwoLetterISORegionName;
+				requestLocale = "zh-hans-" + regionInfo.TwoLetterISORegionName;
 			}
 			else
 			{
-				value2 = cultureInfo.TwoLetterISOLanguageName + "-" + regionInfo.TwoLetterISORegionName;
+				requestLocale = cultureInfo.TwoLetterISOLanguageName + "-" + regionInfo.TwoLetterISORegionName;
 			}
 			// Stays empty when the data collection setting matches none of the listed values.
-			string value3 = "";
+			string uiVariant = "";
 			SettingValue settingValue = new SettingValue();
 			if (settingValue.DataCollectionValue == ConfigController.DataCollectionPsnSan || settingValue.DataCollectionValue == ConfigController.DataCollectionPsn)
 			{
-				value3 = "sen";
+				uiVariant = "sen";
 			}
 			else if (settingValue.DataCollectionValue == ConfigController.DataCollectionPjp)
 			{
-				value3 = "jpn";
+				uiVariant = "jpn";
 			}
 			else if (settingValue.DataCollectionValue == ConfigController.DataCollectionScej)
 			{
-				value3 = "scej";
+				uiVariant = "scej";
 			}
 			dictionary["service_entity"] = "urn:service-entity:meltanor";
 			dictionary["response_type"] = "code";
@@ -152,23 +152,23 @@ namespace RemoteplayUI
 			dictionary["device_id"] = "";
 			// Dots are stripped from the device id; an empty id yields "device_model:" with
 			// nothing after it.
-			string value4=GetDeviceId().Replace(".", "");
-			dictionary["device_info"] = "device_model:" + value4;
+			string deviceId=GetDeviceId().Replace(".", "");
+			dictionary["device_info"] = "device_model:" + deviceId;
 			dictionary["device_type"] = "PC";
-			dictionary["request_locale"] = value2;
+			dictionary["request_locale"] = requestLocale;
 			dictionary["scope"] = "capone:report_submission";
 			dictionary["service_logo"] = "ps";
 			dictionary["layout_type"] = "";
 			dictionary["prompt"] = "always";
-			dictionary["ui"] = value3;
+			dictionary["ui"] = uiVariant;
 			dictionary["platform"] = "ay";
-			foreach (string text in dictionary.Keys)
+			foreach (string key in dictionary.Keys)
 			{
-				str += string.Format("&{0}={1}", text, dictionary[text]);
+				query += string.Format("&{0}={1}", key, dictionary[key]);
 			}
-			string text2=this.npInfo.AuthUrl + str;
+			string signInUrl=this.npInfo.AuthUrl + query;
 			this.Result = BinaryConst.Zero;
-			this.WebView.Source=new Uri(text2, UriKind.Absolute);
+			this.WebView.Source=new Uri(signInUrl, UriKind.Absolute);
 			// Blocks until the form is hidden or closed; Hide from the navigation handlers ends
 			// the modal loop.
 			return this.ShowDialog();
@@ -211,7 +211,6 @@ namespace RemoteplayUI
 		}
 		private void NewDocumentEvent(object sender, CoreWebView2SourceChangedEventArgs e)
 		{
-			bool isNewDocument=e.IsNewDocument;
 		}
 		private void FormClosingEvt(object sender, FormClosingEventArgs e)
 		{
@@ -241,38 +240,38 @@ namespace RemoteplayUI
 			}
 		}
 
-		private bool ProccessingSignInOutCore(string uri, string s)
+		private bool ProccessingSignInOutCore(string uri, string query)
 		{
 			// Both sides are decoded so an encoded and a plain redirect URL compare equal.
-			bool result=HttpUtility.UrlDecode(uri, Encoding.UTF8).StartsWith(HttpUtility.UrlDecode(RedirectUri));
-			if (result)
+			bool isRedirect=HttpUtility.UrlDecode(uri, Encoding.UTF8).StartsWith(HttpUtility.UrlDecode(RedirectUri));
+			if (isRedirect)
 			{
-				NameValueCollection nameValueCollection=HttpUtility.ParseQueryString(s, Encoding.UTF8);
-				foreach (string text in nameValueCollection.Keys)
+				NameValueCollection nameValueCollection=HttpUtility.ParseQueryString(query, Encoding.UTF8);
+				foreach (string key in nameValueCollection.Keys)
 				{
 					// A code key ends processing immediately with success; keys after it are not
 					// read.
-					if (text == "code")
+					if (key == "code")
 					{
-						this.authCode = nameValueCollection[text];
+						this.authCode = nameValueCollection[key];
 						this.Result = BinaryConst.Zero;
 						this.m_Mre.Set();
 						this.Hide();
 						return true;
 					}
-					if (text == "np_sso_info")
+					if (key == "np_sso_info")
 					{
-						this.npSsoInfo = nameValueCollection[text];
+						this.npSsoInfo = nameValueCollection[key];
 						this.Result = -1;
 					}
-					else if (text == "se_info")
+					else if (key == "se_info")
 					{
-						this.seInfo = nameValueCollection[text];
+						this.seInfo = nameValueCollection[key];
 						this.Result = -1;
 					}
-					else if (text == "error_detail")
+					else if (key == "error_detail")
 					{
-						this.errorDetail = nameValueCollection[text];
+						this.errorDetail = nameValueCollection[key];
 						this.Result = -1;
 					}
 				}
@@ -281,7 +280,7 @@ namespace RemoteplayUI
 				this.m_Mre.Set();
 				this.Hide();
 			}
-			return result;
+			return isRedirect;
 		}
 
 		public async Task<bool> WaitInitialize()
@@ -303,7 +302,7 @@ namespace RemoteplayUI
 			{
 				Directory.CreateDirectory(userDataFolder);
 			}
-			WebView.CoreWebView2InitializationCompleted += this.MessgeProcEvt;
+			WebView.CoreWebView2InitializationCompleted += this.InitializationCompletedEvt;
 			try
 			{
 				var env = await CoreWebView2Environment
@@ -351,34 +350,34 @@ namespace RemoteplayUI
 			WebView.CausesValidation = false;
 			WebView.CreationProperties = null;
 			WebView.DefaultBackgroundColor = System.Drawing.Color.White;
-			WebView.Dock=(System.Windows.Forms.DockStyle.Fill);
-			WebView.Location=(new System.Drawing.Point(0, 0));
-			WebView.Name=("WebView");
-			WebView.Size=(new System.Drawing.Size(VisualMetrics.DefaultFormSize, VisualMetrics.DefaultFormSize));
-			WebView.TabIndex=(BinaryConst.One);
+			WebView.Dock=System.Windows.Forms.DockStyle.Fill;
+			WebView.Location=new System.Drawing.Point(0, 0);
+			WebView.Name="WebView";
+			WebView.Size=new System.Drawing.Size(VisualMetrics.DefaultFormSize, VisualMetrics.DefaultFormSize);
+			WebView.TabIndex=BinaryConst.One;
 			WebView.ZoomFactor = Constant.WebViewDefaultZoom;
-			base.AutoScaleDimensions=(new System.Drawing.SizeF(Constant.FormDefaultDpi, Constant.FormDefaultDpi));
-			base.AutoScaleMode=(System.Windows.Forms.AutoScaleMode.Font);
+			base.AutoScaleDimensions=new System.Drawing.SizeF(Constant.FormDefaultDpi, Constant.FormDefaultDpi);
+			base.AutoScaleMode=System.Windows.Forms.AutoScaleMode.Font;
 			base.BackColor=System.Drawing.Color.White;
-			base.ClientSize=(new System.Drawing.Size(VisualMetrics.DefaultFormSize, VisualMetrics.DefaultFormSize));
+			base.ClientSize=new System.Drawing.Size(VisualMetrics.DefaultFormSize, VisualMetrics.DefaultFormSize);
 			base.Controls.Add(this.WebView);
 			base.ForeColor=System.Drawing.Color.Black;
 			base.Icon=((System.Drawing.Icon)resources.GetObject("$this.Icon"));
 			base.MaximizeBox=false;
-			base.Name=("SignInOutWebView");
-			base.StartPosition=(System.Windows.Forms.FormStartPosition.WindowsDefaultLocation);
-			this.Text=("SignInOutWebView");
+			base.Name="SignInOutWebView";
+			base.StartPosition=System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
+			this.Text="SignInOutWebView";
 			base.FormClosing += this.FormClosingEvt;
 			((System.ComponentModel.ISupportInitialize)(WebView)).EndInit();
 			base.ResumeLayout(false);
 		}
 		[DllImport("urlmon.dll", CharSet = CharSet.Ansi)]
-		private static extern int UrlMkSetSessionOption(int p0, string p1, int p2, int p3);
+		private static extern int UrlMkSetSessionOption(int dwOption, string pBuffer, int dwBufferLength, int dwReserved);
 
 		[DllImport("urlmon.dll", CharSet = CharSet.Ansi)]
-		private static extern int UrlMkGetSessionOption(int p0, StringBuilder p1, int p2, ref int p3, int p4);
+		private static extern int UrlMkGetSessionOption(int dwOption, StringBuilder pBuffer, int dwBufferLength, ref int pdwBufferLengthOut, int dwReserved);
 
-		private void MessgeProcEvt(object sender, System.EventArgs e)
+		private void InitializationCompletedEvt(object sender, System.EventArgs e)
 		{
 			
 		}

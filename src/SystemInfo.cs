@@ -117,36 +117,35 @@ namespace RemoteplayUI
             ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_SoundDevice");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             ManagementObjectCollection objects = searcher.Get();
-            StringBuilder mac = new StringBuilder();
+            StringBuilder values = new StringBuilder();
             foreach (ManagementObject info in objects)
             {
                 // One "ProductName;" entry per sound device; with no devices the property stays
                 // empty.
-                mac.AppendFormat("{0};", info.GetPropertyValue("ProductName"));
+                values.AppendFormat("{0};", info.GetPropertyValue("ProductName"));
             }
-            this.SoundDevice = mac.ToString();
+            this.SoundDevice = values.ToString();
             objects.Dispose();
         }
 
         private void GetSerialNumber()
         {
-            string sn = string.Empty;
-            this.SerialNumber = sn;
+            this.SerialNumber = string.Empty;
             ManagementScope scope = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\CIMV2");
             scope.Connect();
             ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_BaseBoard");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             ManagementObjectCollection objects = searcher.Get();
-            StringBuilder mac = new StringBuilder();
+            StringBuilder values = new StringBuilder();
             foreach (ManagementObject info in objects)
             {
                 // Three fields per baseboard in a fixed order (serial, product, manufacturer), so
                 // one board gives "serial;product;manufacturer;".
-                mac.AppendFormat("{0};", info.GetPropertyValue("SerialNumber"));
-                mac.AppendFormat("{0};", info.GetPropertyValue("Product"));
-                mac.AppendFormat("{0};", info.GetPropertyValue("Manufacturer"));
+                values.AppendFormat("{0};", info.GetPropertyValue("SerialNumber"));
+                values.AppendFormat("{0};", info.GetPropertyValue("Product"));
+                values.AppendFormat("{0};", info.GetPropertyValue("Manufacturer"));
             }
-            this.SerialNumber = mac.ToString();
+            this.SerialNumber = values.ToString();
             objects.Dispose();
         }
 
@@ -199,42 +198,40 @@ namespace RemoteplayUI
             ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_OperatingSystem");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             ManagementObjectCollection objects = searcher.Get();
-            StringBuilder mac = new StringBuilder();
+            StringBuilder values = new StringBuilder();
             foreach (ManagementObject info in objects)
             {
-                mac.AppendFormat("{0};", info.GetPropertyValue("Caption"));
+                values.AppendFormat("{0};", info.GetPropertyValue("Caption"));
             }
             // Appends rather than assigns, so the platform prefix is kept, for example "Win32NT
             // Platform Version:" followed by the caption and ';'.
-            this.OSVersion += mac.ToString();
+            this.OSVersion += values.ToString();
             objects.Dispose();
         }
 
         private void GetManufacturer()
         {
-            string sn = string.Empty;
-            this.Manufacturer = sn;
+            this.Manufacturer = string.Empty;
             ManagementScope scope = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\CIMV2");
             scope.Connect();
             ObjectQuery query = new ObjectQuery("SELECT * FROM Win32_ComputerSystem");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             ManagementObjectCollection objects = searcher.Get();
-            StringBuilder mac = new StringBuilder();
+            StringBuilder values = new StringBuilder();
             foreach (ManagementObject info in objects)
             {
                 // Two fields per computer system entry, manufacturer then model, each ending in
                 // ';'.
-                mac.AppendFormat("{0};", info.GetPropertyValue("Manufacturer"));
-                mac.AppendFormat("{0};", info.GetPropertyValue("Model"));
+                values.AppendFormat("{0};", info.GetPropertyValue("Manufacturer"));
+                values.AppendFormat("{0};", info.GetPropertyValue("Model"));
             }
-            this.Manufacturer = mac.ToString();
+            this.Manufacturer = values.ToString();
             objects.Dispose();
         }
 
         private void GetSignature()
         {
-            string sn = string.Empty;
-            this.Signature = sn;
+            this.Signature = string.Empty;
             // Uses the SecurityCenter2 namespace instead of CIMV2; the Signature property holds
             // antivirus product states, not a file signature.
             ManagementScope scope = new ManagementScope("\\\\" + Environment.MachineName + "\\root\\SecurityCenter2");
@@ -242,14 +239,14 @@ namespace RemoteplayUI
             ObjectQuery query = new ObjectQuery("SELECT * FROM AntiVirusProduct");
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
             ManagementObjectCollection objects = searcher.Get();
-            StringBuilder mac = new StringBuilder();
+            StringBuilder values = new StringBuilder();
             foreach (ManagementObject info in objects)
             {
                 // productState is stored as its raw number, one entry per installed antivirus
                 // product.
-                mac.AppendFormat("{0};", info.GetPropertyValue("productState"));
+                values.AppendFormat("{0};", info.GetPropertyValue("productState"));
             }
-            this.Signature = mac.ToString();
+            this.Signature = values.ToString();
             objects.Dispose();
         }
 
