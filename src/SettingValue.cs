@@ -130,16 +130,16 @@ namespace RemoteplayUI
                 this.WindowPositionY = SettingValue.windowPositionY;
                 this.WindowHeightSize = SettingValue.windowHeightSize;
                 this.WindowWidthSize = SettingValue.windowWidthSize;
-                this.WindowMaxSize = (SettingValue.windowMaxSize == 1);
+                this.WindowMaxSize = SettingValue.windowMaxSize == (int)WindowModeEnum.VALUE_MAX;
             }
 
             // These bitrates are recomputed from the current resolution values. The property
             // setters have already set them the same way through the enum comparisons.
-            if (PprResolutionValue == 0)
+            if (PprResolutionValue == (int)PprResolutionValueEnum.VALUE_1920_1080)
             {
                 PprBandWidthValue = (int)BITRATE.KBPS_15000;
             }
-            else if (PprResolutionValue == 1)
+            else if (PprResolutionValue == (int)PprResolutionValueEnum.VALUE_1280_720)
             {
                 PprBandWidthValue = (int)BITRATE.KBPS_10000;
             }
@@ -156,11 +156,11 @@ namespace RemoteplayUI
             // instance.
             SettingValue.ipAddress = "";
 
-            if (FramerateValue == 0)
+            if (FramerateValue == (int)FramerateEnum.VALUE_30)
             {
                 FpsValue = (int)FPS.FPS_30;
             }
-            else if (FramerateValue == 1)
+            else if (FramerateValue == (int)FramerateEnum.VALUE_60)
             {
                 FpsValue = (int)FPS.FPS_60;
             }
@@ -169,11 +169,11 @@ namespace RemoteplayUI
                 FpsValue = (int)FPS.FPS_15;
             }
 
-            if (ResolutionValue == 0)
+            if (ResolutionValue == (int)ResolutionRangeEnum.VALUE_1920_1080)
             {
                 BandWidthValue = (int)BITRATE.KBPS_15000;
             }
-            else if (ResolutionValue == 1)
+            else if (ResolutionValue == (int)ResolutionRangeEnum.VALUE_1280_720)
             {
                 BandWidthValue = (int)BITRATE.KBPS_10000;
             }
@@ -199,7 +199,7 @@ namespace RemoteplayUI
             SettingValue.enableHdrValue = (int)HdrEnum.VALUE_OFF;
             SettingValue.pprResolutionValue = (int)PprResolutionValueEnum.VALUE_1280_720;
 
-            SettingValue.firstLowQualityMessage = 1;
+            SettingValue.firstLowQualityMessage = (int)FirstLowQualityMessageEnum.VALUE_ON;
             // -1 marks that the user has not made a data-collection choice yet.
             SettingValue.dataCollection = -1;  //no setting
 
@@ -321,7 +321,7 @@ namespace RemoteplayUI
                     SettingValue.windowHeightSize = 225;
                     SettingValue.windowWidthSize = 400;
                 }
-                SettingValue.windowMaxSize = 0;
+                SettingValue.windowMaxSize = (int)WindowModeEnum.VALUE_NORMAL;
 
 
                 // Centres the new window on the primary screen. When a form is given, its border
@@ -332,13 +332,13 @@ namespace RemoteplayUI
 
                 if (form != null)
                 {
-                    SettingValue.windowPositionX = ((intWidth - (SettingValue.windowWidthSize + (form.Size.Width - form.ClientSize.Width))) / 2);
-                    SettingValue.windowPositionY = ((intHeight - (SettingValue.windowHeightSize + (form.Size.Height - form.ClientSize.Height))) / 2);
+                    SettingValue.windowPositionX = (intWidth - (SettingValue.windowWidthSize + (form.Size.Width - form.ClientSize.Width))) / 2;
+                    SettingValue.windowPositionY = (intHeight - (SettingValue.windowHeightSize + (form.Size.Height - form.ClientSize.Height))) / 2;
                 }
                 else
                 {
-                    SettingValue.windowPositionX = ((intWidth - SettingValue.windowWidthSize) / 2);
-                    SettingValue.windowPositionY = ((intHeight - SettingValue.windowHeightSize) / 2);
+                    SettingValue.windowPositionX = (intWidth - SettingValue.windowWidthSize) / 2;
+                    SettingValue.windowPositionY = (intHeight - SettingValue.windowHeightSize) / 2;
                 }
 
 
@@ -405,16 +405,16 @@ namespace RemoteplayUI
                 }
 
                 SettingValue.firstLowQualityMessage = (int)SettingValue.rkHkcu.GetValue("FirstLowQualityMessage");
-                if (SettingValue.firstLowQualityMessage != 0 && SettingValue.firstLowQualityMessage != 1)
+                if (SettingValue.firstLowQualityMessage != (int)FirstLowQualityMessageEnum.VALUE_OFF && SettingValue.firstLowQualityMessage != (int)FirstLowQualityMessageEnum.VALUE_ON)
                 {
-                    SettingValue.firstLowQualityMessage = 1;
+                    SettingValue.firstLowQualityMessage = (int)FirstLowQualityMessageEnum.VALUE_ON;
                 }
             }
             catch (NullReferenceException ne)
             {
                 SettingValue.enableHdrValue = (int)HdrEnum.VALUE_OFF;
                 SettingValue.pprResolutionValue = (int)PprResolutionValueEnum.VALUE_1280_720;
-                SettingValue.firstLowQualityMessage = 1;
+                SettingValue.firstLowQualityMessage = (int)FirstLowQualityMessageEnum.VALUE_ON;
                 SettingValue.rkHkcu.SetValue("EnableHdrValue", SettingValue.enableHdrValue);
                 SettingValue.rkHkcu.SetValue("PprResolutionValue", SettingValue.pprResolutionValue);
                 SettingValue.rkHkcu.SetValue("FirstLowQualityMessage", SettingValue.firstLowQualityMessage);
@@ -460,14 +460,14 @@ namespace RemoteplayUI
             try
             {
                 SettingValue.displayedHwKeyboardNotice = (int)SettingValue.rkHkcu.GetValue("DisplayedHWKeyboardNotice");
-                if (SettingValue.displayedHwKeyboardNotice != 0 && SettingValue.displayedHwKeyboardNotice != 1)
+                if (SettingValue.displayedHwKeyboardNotice != (int)DisplayedHWKeyboardNotice.VALUE_OFF && SettingValue.displayedHwKeyboardNotice != (int)DisplayedHWKeyboardNotice.VALUE_ON)
                 {
-                    SettingValue.displayedHwKeyboardNotice = 0;
+                    SettingValue.displayedHwKeyboardNotice = (int)DisplayedHWKeyboardNotice.VALUE_OFF;
                 }
             }
             catch (NullReferenceException ne)
             {
-                SettingValue.displayedHwKeyboardNotice = 0;
+                SettingValue.displayedHwKeyboardNotice = (int)DisplayedHWKeyboardNotice.VALUE_OFF;
                 SettingValue.rkHkcu.SetValue("DisplayedHWKeyboardNotice", SettingValue.displayedHwKeyboardNotice);
             }
 
@@ -482,7 +482,7 @@ namespace RemoteplayUI
                 }
                 SettingValue.soundVolume = (int)SettingValue.rkHkcu.GetValue("SoundVolumeValue");
                 // Saved volumes above the VALUE_80 entry, or below 0, fall back to that entry.
-                if(SettingValue.soundVolume <0 || (int)SoundVolumeRangeEnum.VALUE_80 < SettingValue.soundVolume)
+                if(SettingValue.soundVolume < MIN_SOUND_VOLUME || (int)SoundVolumeRangeEnum.VALUE_80 < SettingValue.soundVolume)
                 {
                     SettingValue.soundVolume = (int)SoundVolumeRangeEnum.VALUE_80;
                 }
@@ -505,7 +505,7 @@ namespace RemoteplayUI
             this.WindowPositionY = SettingValue.windowPositionY;
             this.WindowHeightSize = SettingValue.windowHeightSize;
             this.WindowWidthSize = SettingValue.windowWidthSize;
-            this.WindowMaxSize = (SettingValue.windowMaxSize == 1);
+            this.WindowMaxSize = SettingValue.windowMaxSize == (int)WindowModeEnum.VALUE_MAX;
 
             SettingValue.ipAddress = "";
 
@@ -723,7 +723,7 @@ namespace RemoteplayUI
         {
             get
             {
-                return SettingValue.firstLowQualityMessage == (int)FirstLowQualityMessageEnum.VALUE_ON ? true : false;
+                return SettingValue.firstLowQualityMessage == (int)FirstLowQualityMessageEnum.VALUE_ON;
 
 
             }
@@ -827,7 +827,7 @@ namespace RemoteplayUI
         {
             get
             {
-                return SettingValue.displayedHwKeyboardNotice == (int)DisplayedHWKeyboardNotice.VALUE_ON ? true : false;
+                return SettingValue.displayedHwKeyboardNotice == (int)DisplayedHWKeyboardNotice.VALUE_ON;
             }
             set
             {

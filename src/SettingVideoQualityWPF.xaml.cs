@@ -44,7 +44,7 @@ public partial class SettingVideoQualityWPF : UserControl
 
         // When the display lacks HDR support the box is disabled, so the user cannot turn HDR on
         // from here.
-        CheckBoxHdr.IsEnabled = RemotePlayCtlMethods.isHdrSupportedPtr() ? true : false;
+        CheckBoxHdr.IsEnabled = RemotePlayCtlMethods.isHdrSupportedPtr();
         if (CheckBoxHdr.IsEnabled)
         {
             CheckBoxHdr.IsChecked = isEnableHdr;

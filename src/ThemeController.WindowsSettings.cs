@@ -11,10 +11,8 @@ internal partial class ThemeController
         try
         {
             // A missing value reads as null, which counts as light; only an explicit 0 means dark.
-            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "SystemUsesLightTheme", null) as int?;
-            int? num2=num;
-            int num3=BinaryConst.Zero;
-            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.ThemeMode.Light : RemoteplayUI.ThemeMode.Dark);
+            int? systemUsesLightTheme=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "SystemUsesLightTheme", null) as int?;
+            result = systemUsesLightTheme == BinaryConst.Zero ? RemoteplayUI.ThemeMode.Dark : RemoteplayUI.ThemeMode.Light;
         }
         catch (Exception)
         {
@@ -30,10 +28,8 @@ internal partial class ThemeController
         RemoteplayUI.ThemeMode result=RemoteplayUI.ThemeMode.Light;
         try
         {
-            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "AppsUseLightTheme", null) as int?;
-            int? num2=num;
-            int num3=BinaryConst.Zero;
-            result = ((!(num2.GetValueOrDefault() == num3 & num2.HasValue)) ? RemoteplayUI.ThemeMode.Light : RemoteplayUI.ThemeMode.Dark);
+            int? appsUseLightTheme=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Themes\\Personalize", "AppsUseLightTheme", null) as int?;
+            result = appsUseLightTheme == BinaryConst.Zero ? RemoteplayUI.ThemeMode.Dark : RemoteplayUI.ThemeMode.Light;
         }
         catch (Exception)
         {
@@ -45,10 +41,10 @@ internal partial class ThemeController
         double result=Constant.WebViewDefaultZoom;
         try
         {
-            int? num=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "LogPixels", null) as int?;
+            int? logPixels=Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Control Panel\\Desktop", "LogPixels", null) as int?;
             // Missing LogPixels is treated as 96, so the factor falls back to 1.0; e.g. 120 gives
             // 1.25.
-            result = num??96;
+            result = logPixels??96;
             result/=96.0;
         }
         catch (Exception)

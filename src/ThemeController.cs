@@ -4,7 +4,7 @@ using RP = RemoteplayUI;
 
 /// <summary>
 /// Builds and owns the shared BindViewModel and fills it from the stored theme and zoom settings.
-/// It is also the only shown caller that pushes the zoom to the native layer.
+/// It is also the only caller that pushes the zoom to the native layer.
 /// </summary>
 partial class ThemeController
 {
@@ -47,7 +47,7 @@ partial class ThemeController
     /// Base font sizes at a zoom of 1.0. For example, a zoom of 1.25 gives 20, 25 and 60 for small,
     /// normal and large.
     /// </summary>
-    static double _tormalFontSize = 20;
+    static double _normalFontSize = 20;
     static double _smallFontSize = 16;
     static double _largeFontSize = 48;
 
@@ -203,7 +203,7 @@ partial class ThemeController
     void setTextScale()
     {
         _bindViewModel.SmallFontSize = _smallFontSize * _setting.ZoomValue;
-        _bindViewModel.NormalFontSize = _tormalFontSize * _setting.ZoomValue;
+        _bindViewModel.NormalFontSize = _normalFontSize * _setting.ZoomValue;
         _bindViewModel.LargeFontSize = _largeFontSize * _setting.ZoomValue;
         // The cast truncates instead of rounding: 1.1 * 100 evaluates to 110.00000000000001 and
         // gives 110, but a product landing just under an integer drops by one. A negative zoom
